@@ -1,0 +1,19 @@
+using UnityEngine;
+using System.Collections;
+
+public class DisableThis : MonoBehaviour {
+	public float timer;
+	void OnEnable() 
+	{
+		StartCoroutine(WaitAndPrint(timer));
+	}
+	
+	IEnumerator WaitAndPrint(float waitTime) {
+		yield return new WaitForSeconds(waitTime);
+		this.gameObject.SetActive(false);
+	}
+	void Update()
+	{
+		((AudioSource)this.gameObject.GetComponent<AudioSource>()).enabled=!NewsettingScript.soundOffStyleFlag;
+	}
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class MoveSample : MonoBehaviour {
+	
+	// Use this for initialization
+	void Start () {
+	
+		// Moves 2 units on x and back forever, starting after a 0.1 second delay.
+		iTween.MoveBy(gameObject, iTween.Hash("x", 2, "easeType", "easeInOutExpo", "loopType", "pingPong", "delay", .1));
+	}
+}

@@ -1,0 +1,39 @@
+using UnityEngine;
+
+public class ingameGUI : MonoBehaviour 
+{
+	public int x, y, width, height;
+	public GUIStyle settingBtnStyle, ExitBtnStyle;
+	public GameObject leftGM, RightGM, shakeGM, wallGM, levelHUDGM, exitGM;
+	// Use this for initialization
+	void Start () 
+	{
+		shakeGM = GameObject.Find ("shakeBTN");
+		wallGM = GameObject.Find ("WallGM");
+		levelHUDGM = GameObject.Find ("LevelHUD");
+		exitGM = GameObject.Find ("ExitButtn");
+
+		width = 85;
+		Debug.Log("my width" + Screen.width);
+
+		// The local x hides the field x, so the field is never set here; both switch branches
+		// apply the same wall positions.
+		int x = Screen.height;
+
+		switch (x)
+		{
+		case 1280:
+			// Only x changes; y and z keep the values the walls already had.
+			leftGM.transform.position = new Vector3 (1.67f, leftGM.transform.position.y, leftGM.transform.position.z);
+			RightGM.transform.position = new Vector3 (-1.9f, RightGM.transform.position.y, RightGM.transform.position.z);
+			break;
+		default:
+			leftGM.transform.position = new Vector3 (1.67f, leftGM.transform.position.y, leftGM.transform.position.z);
+			RightGM.transform.position = new Vector3 (-1.9f, RightGM.transform.position.y, RightGM.transform.position.z);
+			break;
+		}
+	
+	}
+
+
+}
