@@ -343,8 +343,9 @@ public class CoinGeneration : MonoBehaviour
 		// negative minutes that the clamp floors at 0.
 		TimeSpan ts = System.DateTime.Now - Convert.ToDateTime (PlayerPrefs.GetString ("lastActive"));
 		int minutes = (int)ts.TotalMinutes;
-		coinsLeft += minutes;
+		coinsLeft = PlayerPrefs.GetInt ("coins_left") + minutes;
 		coinsLeft = Mathf.Clamp (coinsLeft, 0, coinRegenLimit);
+		PlayerPrefs.SetInt ("coins_left", coinsLeft);
 		// The stamp is rewritten right after crediting, so the same gap is never credited twice on
 		// the next Awake.
 		PlayerPrefs.SetString ("lastActive", System.DateTime.Now.ToLongTimeString ());	
@@ -914,12 +915,11 @@ public class CoinGeneration : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Range(0,5) gives 0 to 4. A 0 drops nothing but the effect, and the case 5 sweets branch
-	/// cannot be reached here.
+	/// Range(1,6) gives 1 to 5, so any of the five prize kinds can drop.
 	/// </summary>
 	void normalPrize ()
 	{
-		randomNo = UnityEngine.Random.Range (0, 5);
+		randomNo = UnityEngine.Random.Range (1, 6);
 		Instantiate (prizeDropEffect);
 		switch (randomNo) {
 		

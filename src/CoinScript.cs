@@ -28,7 +28,7 @@ public class CoinScript : MonoBehaviour
 				Debug.Log("play sound here");
 				hasFallen = true;	
 				
-				 if(NewsettingScript.soundOffStyleFlag)	
+				 if(!NewsettingScript.soundOffStyleFlag)	
 				{
 					cameraSound.audio.clip=Resources.Load("Sounds/coin_drop1") as AudioClip;
 				 	cameraSound.audio.volume=1;

@@ -77,9 +77,6 @@ public class PauseGameCount : MonoBehaviour {
 			else 
 			{
 				
-				// This runs on every OnGUI call while the flag is set, so the same PuaseTime is
-				// added repeatedly.
-				CoinGeneration.coinsLeft += PuaseTime;
 				GUI.DrawTexture(new Rect (45,0,676,912),CoinCollectedWindow);
 				GUI.Label(new Rect (381,323,width,height),""+PuaseTime,pauseCounterStyle);
 			}

@@ -598,7 +598,7 @@ if(GUI.Button (new Rect(535,470,120,90),string.Empty,GUIStyle.none))
 						PlayerPrefs.SetInt ("RobotHeartvalue",beerValue);
 						collisionCheck.RobotHeartvalue=beerValue;
 						CoinGeneration.coinsLeft=CoinGeneration.coinsLeft + 25;
-						SYRORELTrackObject.SendMessage("track_SellRobotPart", SendMessageOptions.DontRequireReceiver);
+						SYRORELTrackObject.SendMessage("track_SellRobotHeart", SendMessageOptions.DontRequireReceiver);
 						SetWhichSellWindowOpen=string.Empty;
 					}
 					
@@ -617,14 +617,14 @@ if(GUI.Button (new Rect(535,470,120,90),string.Empty,GUIStyle.none))
 					GUI.DrawTexture (new Rect (162,445,451,47),roboLArmSellText);//sell text
 					GUI.DrawTexture (new Rect(275,539,95,100),sellCoinImg);
 					GUI.DrawTexture (new Rect (175,530,108,126),roboLARM);// image
-					// Left arm pays 25, but the right arm below pays 17.
+					// Left arm pays 17, like the right arm below.
 					if(GUI.Button (new Rect (414,549,182,83),string.Empty,sellCoinBtnGUIstyle) && collisionCheck.Robot_L_ArmValue>0)
 					{
 						beerValue=collisionCheck.Robot_L_ArmValue ;
 						beerValue-- ;
 						PlayerPrefs.SetInt ("Robot_L_ArmValue",beerValue);
 						collisionCheck.Robot_L_ArmValue=beerValue;
-						CoinGeneration.coinsLeft=CoinGeneration.coinsLeft + 25;
+						CoinGeneration.coinsLeft=CoinGeneration.coinsLeft + 17;
 						SYRORELTrackObject.SendMessage("track_SellRobotPart", SendMessageOptions.DontRequireReceiver);
 						SetWhichSellWindowOpen=string.Empty;
 					}

@@ -120,9 +120,9 @@ public class StateSaving : MonoBehaviour {
 		
 		PlayerPrefs.SetInt ("CharmHorseShoeValue", collisionCheck.CharmHorseShoeValue);
 		
-		// This key is written from the crown pearl counter and LoadState reads it back into the
+		// This key is written from the robot charm counter and LoadState reads it back into the
 		// same field, so the pair must be kept together.
-		PlayerPrefs.SetInt ("CharmRoboValue", collisionCheck.CrownPeralValue);
+		PlayerPrefs.SetInt ("CharmRoboValue", collisionCheck.CharmRoboValue);
 		
 		PlayerPrefs.SetInt ("CharmStarValue", collisionCheck.CharmStarValue);
 		
@@ -216,7 +216,7 @@ public class StateSaving : MonoBehaviour {
 		collisionCheck.CharmHorseShoeValue=PlayerPrefs.GetInt("CharmHorseShoeValue");
 		
 		// Reads the key written from the same field in SaveState, keeping the two sides in step.
-		collisionCheck.CrownPeralValue=PlayerPrefs.GetInt("CharmRoboValue");
+		collisionCheck.CharmRoboValue=PlayerPrefs.GetInt("CharmRoboValue");
 		
 		collisionCheck.CharmStarValue=PlayerPrefs.GetInt("CharmStarValue");
 		

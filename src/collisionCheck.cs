@@ -680,6 +680,7 @@ public class collisionCheck : MonoBehaviour {
                }              
                wowFlag=true;
                Invoke("setWOWFlagTrue", 2.0f);
+               SpecialPrizeSoundPlay();
            }
            sweet2Val++;
            CoinShowerCounterValuePRIZE++;

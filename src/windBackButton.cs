@@ -82,6 +82,7 @@ public class windBackButton : MonoBehaviour {
 			Button3DGM.GetComponent<BoxCollider>().enabled=true;
 			shakeGM.GetComponent<BoxCollider>().enabled=true;
 			wallGM.GetComponent<BoxCollider>().enabled=true;
+			PlayerPrefs.SetString("sysString",System.DateTime.Now.ToBinary().ToString());
 			Application.Quit();
 		}
 		GUI.DrawTexture(new Rect(521, 268, widthofCrossNTickBtn, 88), CrossExitBtn);
