@@ -107,8 +107,13 @@ public class Host
 			break;
 		case "add":
 			g = Engine.objects.Find (o => o.name == w [1]) ?? new GameObject (w [1]);
-			foreach (string s in w.Skip (2))
-				g.AddComponent (Script (s));
+			foreach (string s in w.Skip (2)) {
+				Component c = g.AddComponent (Script (s));
+				// Objects the inspector would have handed in get blank prefabs named by their field.
+				foreach (System.Reflection.FieldInfo f in c.GetType ().GetFields ())
+					if (f.FieldType == typeof(GameObject) && f.GetValue (c) == null)
+						f.SetValue (c, Engine.Prefab (f.Name));
+			}
 			Engine.Frame ();
 			break;
 		case "enable":

@@ -67,6 +67,8 @@ public static class Scenes
 	{
 		switch (index) {
 		case 0:
+			// The camera that shows the bar; a menu script added here (delScript) switches its listener.
+			Obj ("Main Camera", typeof(Camera), typeof(AudioListener)).tag = "MainCamera";
 			Obj ("Loading", typeof(LoadingScreen));
 			Obj ("loadingBar", typeof(Renderer), typeof(LoadingBarScript));
 			Obj ("Music", typeof(AudioSource), typeof(DontDestroyOnLoad));
@@ -153,8 +155,10 @@ public static class Scenes
 		Obj ("Gate", typeof(WallUpDown));
 
 		GameObject prizeGM = Obj ("prizeGM");
-		foreach (Type t in new[] { typeof(newPrizes), typeof(SPLPrizeUI), typeof(newSplPrizeScript), typeof(NewShopScript), typeof(NewsettingScript), typeof(Slider) })
+		foreach (Type t in new[] { typeof(newPrizes), typeof(SPLPrizeUI), typeof(newSplPrizeScript), typeof(NewShopScript), typeof(NewsettingScript) })
 			((Behaviour)prizeGM.AddComponent (t)).enabled = false;
+		// Slider stays on: newPrizes never switches it on outside a help popup, and it scrolls only while newPrizes is.
+		prizeGM.AddComponent<Slider> ();
 		prizeGM.GetComponent<newPrizes> ().exitButtonGM = GameObject.Find ("ExitButtn");
 
 		StateSaving state = Obj ("State").AddComponent<StateSaving> ();
@@ -186,6 +190,8 @@ public static class Scenes
 		check.NewEffect = Effect ("NewEffect");
 		check.MysteryBoxAnimationPlayGM = Effect ("MysteryBoxAnimation");
 		check.MysteryBoxAnimationPlayGM.AddComponent<rotateMysteryBox> ();
+		// It spins from 2.5 to 5.5 s, so it stays until the voucher screen opens.
+		check.MysteryBoxAnimationPlayGM.GetComponent<DestroyThis> ().timer = 6.8f;
 		check.mysteryBoxfunctionalityGM = mysteryBox;
 		Obj ("Side", typeof(BoxCollider), typeof(sideCollisionCheck));
 		GameObject killZone = Obj ("KillZone", typeof(BoxCollider), typeof(DestroyEverting), typeof(isTriggerON));

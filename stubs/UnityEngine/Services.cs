@@ -153,17 +153,16 @@ namespace UnityEngine
 		public static void DrawCube (Vector3 center, Vector3 size) { }
 	}
 
-	/// A real HTTP GET; HttpClient follows the standard http_proxy setting.
+	/// A real HTTP GET; HttpClient follows the standard http_proxy setting (HttpClient.DefaultProxy).
 	public class WWW
 	{
-		static HttpClient client = new HttpClient ();
 		Task<HttpResponseMessage> request;
 		string body;
 
 		public WWW (string url)
 		{
 			this.url = url;
-			request = client.GetAsync (url);
+			request = new HttpClient ().GetAsync (url);
 		}
 
 		public string url { get; private set; }

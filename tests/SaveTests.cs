@@ -1,0 +1,137 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Http;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using UnityEngine;
+using Xunit;
+
+public class SaveTests
+{
+	/// The board's coins from a screen print.
+	static string Board (string screen)
+	{
+		return string.Join ("\n", screen.Split ('\n').Where (l => l.StartsWith ("  object ")));
+	}
+
+	[Fact]
+	public void PauseSavesTheBoardAndTheNextStartRestoresIt ()
+	{
+		// Robot charms and pearl crowns won before, each kept under its own key.
+		Play p = new Play (2, "{\"ints\":{\"CharmRoboValue\":3,\"CrownPeralValue\":5}}");
+		string board = Board (p.Do ("tap 300 750", "tap 3D Button", "tap 3D Button", "pause"));
+		Assert.Contains ("object GOLD(Clone)", board);
+		p = new Play (2, p.Prefs);
+		string screen = p.Do ();
+		Assert.Equal (board, Board (screen));
+		Assert.Contains ("text coins_left: 98", screen);
+		Assert.Equal (3, collisionCheck.CharmRoboValue);
+		Assert.Equal (5, collisionCheck.CrownPeralValue);
+	}
+
+	[Fact]
+	public void WithNothingSavedTheBoardKeepsItsCoins ()
+	{
+		Play p = new Play ();
+		string board = Board (p.Do ("tap 300 750", "tap 3D Button"));
+		Assert.Contains ("object ", board);
+		// A state script placed on the board loads with no "coins" saved: nothing is cleared.
+		Assert.Equal (board, Board (p.Do ("add State StateSaving")));
+	}
+
+	[Fact]
+	public void MinutesAwaySinceTheLastSaveAddCoinsAtStart ()
+	{
+		// The stamp holds a time of day only, so stay within today.
+		int away = Math.Min (10, (int)DateTime.Now.TimeOfDay.TotalMinutes);
+		Play p = new Play (2, "{\"ints\":{\"coins_left\":20},\"strings\":{\"lastActive\":\"" + DateTime.Now.AddMinutes (-away).ToLongTimeString () + "\"}}");
+		Assert.Contains ("text coins_left: " + (20 + away), p.Do ());
+	}
+
+	[Fact]
+	public void WelcomeBackCreditsTheTimeAway ()
+	{
+		// Quit 90 minutes ago with 20 coins: the coins-collected window offers 90 / 9 = 10.
+		Play p = new Play (2, "{\"ints\":{\"coins_left\":20},\"strings\":{\"sysString\":\"" + DateTime.Now.AddMinutes (-90).ToBinary () + "\"}}");
+		string screen = p.Do ();
+		Assert.Contains ("[WelcomeBack_bg11]", screen);
+		Assert.Contains ("\"10\"", screen);
+		Assert.Contains ("text coins_left: 30", p.Do ("tap 300 750"));
+		// Five minutes in the background: credited once, shown while the window is up.
+		p.Do ("pause");
+		typeof(pauseGame).GetField ("pauseTime", BindingFlags.Instance | BindingFlags.NonPublic).SetValue (Play.Get<pauseGame> ("Pause"), DateTime.Now.AddMinutes (-5));
+		screen = p.Do ("resume");
+		Assert.Contains ("\"5\"", screen);
+		Assert.Contains ("text coins_left: 35", screen);
+		screen = p.Do ("wait 4");
+		Assert.DoesNotContain ("[WelcomeBack_bg11]", screen);
+		Assert.Contains ("text coins_left: 35", screen);
+	}
+
+	[Fact]
+	public void MysteryBoxShowsAVoucherAndAFailedFetchKeepsTheOldOne ()
+	{
+		Play p = new Play ();
+		TcpListener server = VoucherServer.Start (0);
+		HttpClient.DefaultProxy = new WebProxy ("http://" + server.LocalEndpoint);
+		MysteryBoxFunctionality box = Play.Get<MysteryBoxFunctionality> ("MysteryBox");
+		p.Do ("tap 300 750", "send Tray MysteryBoxScreen");
+		for (int i = 0; i < 200 && !box.www.isDone; i++)
+			Thread.Sleep (10);
+		string code = box.www.text;
+		Assert.Matches ("^[A-Z0-9]{8}$", code);
+		Assert.Contains ("\"" + code + "\"", p.Do ("wait 0.1"));
+		p.Do ("tap 200 840");
+		Assert.False (box.gameObject.activeSelf);
+		Assert.True (Play.Find ("3D Button").collider.enabled);
+		// The server is gone: the next box fails to fetch and Redeem shares the code it had.
+		server.Stop ();
+		p.Do ("send Tray MysteryBoxScreen");
+		for (int i = 0; i < 200 && !box.www.isDone; i++)
+			Thread.Sleep (10);
+		Assert.Contains ("WWW Error", p.Do ("wait 0.1"));
+		Assert.Contains ("OpenURL: http://voucher.example/dev/chinese_new_year/?id=" + code, p.Do ("tap 500 840"));
+		Assert.False (box.gameObject.activeSelf);
+	}
+
+	[Fact]
+	public void TrackMessagesReachTheNativeTracker ()
+	{
+		ProcessStartInfo start = new ProcessStartInfo ("dotnet", "\"" + Path.Combine (AppContext.BaseDirectory, "Host.dll") + "\"") {
+			RedirectStandardInput = true, RedirectStandardOutput = true, WorkingDirectory = Path.GetTempPath ()
+		};
+		start.Environment ["PLAYERPREFS"] = Path.Combine (Path.GetTempPath (), Guid.NewGuid () + ".json");
+		using (Process host = Process.Start (start)) {
+			host.StandardInput.Write ("load 2\nsend SYROREL track_50Coins\nquit\n");
+			host.StandardInput.Close ();
+			string output = host.StandardOutput.ReadToEnd ();
+			host.WaitForExit ();
+			Assert.Contains ("tracker: trackAction \"purchase 50 Coins Success  \" revenue 0.69 EURO", output);
+		}
+	}
+
+	[Fact]
+	public void RemoveAdsPurchaseHidesTheAds ()
+	{
+		Play p = new Play ();
+		p.Do ("tap 300 750", "tap ShopBtn");
+		GoogleIAB.testOnlySucceedNextPurchase ();
+		Assert.Contains ("ads: hidden", p.Do ("tap 500 740"));
+		Assert.False (AdvertisementHandler.adsShowing);
+		Assert.Contains ("\"RemoveADFlag\":1", p.Prefs);
+	}
+
+	[Fact]
+	public void BannerFollowsTheScreenHeight ()
+	{
+		Play p = new Play ();
+		Assert.Equal (new[] { 768, 975 }, new[] { Play.Get<ADs> ("ADs").bannerWidth, Play.Get<ADs> ("ADs").bannerYPos });
+		Screen.height = 1136;
+		p.Do ("load 2");
+		Assert.Equal (new[] { 100, 525 }, new[] { Play.Get<ADs> ("ADs").bannerWidth, Play.Get<ADs> ("ADs").bannerYPos });
+	}
+}
