@@ -51,6 +51,16 @@ public class Host
 		return g;
 	}
 
+	/// The longest run of words from w [i] on that names an object (else the one word), moving i past it.
+	static string Name (string[] w, ref int i)
+	{
+		int k = w.Length, start = i;
+		while (k > start + 1 && !Engine.objects.Exists (o => o.name == string.Join (" ", w, start, k - start)))
+			k--;
+		i = k;
+		return string.Join (" ", w, start, k - start);
+	}
+
 	static Type Script (string name) { return typeof(CoinGeneration).Assembly.GetType (name) ?? typeof(iTween).Assembly.GetType (name); }
 
 	public void Command (string line)
@@ -60,6 +70,7 @@ public class Host
 			return;
 		string rest = line.Trim ().Substring (w [0].Length).Trim ();
 		GameObject g;
+		int i = 1;
 		switch (w [0]) {
 		case "tap":
 			float x, y;
@@ -91,7 +102,7 @@ public class Host
 			Input.keys.Clear ();
 			break;
 		case "hit":
-			GameObject a = Named (w [1]), b = Named (w [2]);
+			GameObject a = Named (Name (w, ref i)), b = Named (Name (w, ref i));
 			if (a != null && b != null)
 				Engine.Hit (a, b);
 			Engine.Frame ();
@@ -106,8 +117,9 @@ public class Host
 			Engine.Frame ();
 			break;
 		case "add":
-			g = Engine.objects.Find (o => o.name == w [1]) ?? new GameObject (w [1]);
-			foreach (string s in w.Skip (2)) {
+			string name = Name (w, ref i);
+			g = Engine.objects.Find (o => o.name == name) ?? new GameObject (name);
+			foreach (string s in w.Skip (i)) {
 				Component c = g.AddComponent (Script (s));
 				// Objects the inspector would have handed in get blank prefabs named by their field.
 				foreach (System.Reflection.FieldInfo f in c.GetType ().GetFields ())
@@ -117,13 +129,13 @@ public class Host
 			Engine.Frame ();
 			break;
 		case "enable":
-			if ((g = Named (w [1])) != null)
-				((Behaviour)g.GetComponent (Script (w [2]))).enabled = true;
+			if ((g = Named (Name (w, ref i))) != null)
+				((Behaviour)g.GetComponent (Script (w [i]))).enabled = true;
 			Engine.Frame ();
 			break;
 		case "send":
-			if ((g = Named (w [1])) != null)
-				g.SendMessage (w [2], w.Length > 3 ? (object)string.Join (" ", w.Skip (3)) : null);
+			if ((g = Named (Name (w, ref i))) != null)
+				g.SendMessage (w [i], w.Length > i + 1 ? (object)string.Join (" ", w.Skip (i + 1)) : null);
 			Engine.Frame ();
 			break;
 		case "load":

@@ -8,6 +8,7 @@ using UnityEngine;
 public static class Scenes
 {
 	public static readonly string[] Names = { "Loading", "Menu", "Dozer 1" };
+	static bool partsMade;
 
 	public static int Index (string name)
 	{
@@ -44,6 +45,15 @@ public static class Scenes
 	}
 
 	static GameObject[] Assets (params string[] names) { return Array.ConvertAll (names, Asset); }
+
+	/// A child collider of a prefab, which the tray, the sides and the dynamite know by its name or tag.
+	static GameObject Child (GameObject parent, string name)
+	{
+		GameObject g = Engine.Prefab (name);
+		g.AddComponent<BoxCollider> ();
+		g.transform.parent = parent.transform;
+		return g;
+	}
 
 	/// A popup or effect that removes itself after its timer.
 	static GameObject Effect (string name)
@@ -128,6 +138,12 @@ public static class Scenes
 		coins.Teddy = new GameObject[4];
 		coins.Sweet = new GameObject[4];
 		coins.Ring = new GameObject[4];
+		if (!partsMade) {
+			partsMade = true;
+			Child (Asset ("BLUETeddy"), "BLUETeddy_geo");
+			foreach (GameObject part in Assets ("Robo_head", "Robo_heart", "Robo_l_arm", "Robo_r_arm", "Robo_l_leg", "Robo_r_leg", "Robo_torso"))
+				Child (part, "robotPart").tag = "robotPart";
+		}
 		coins.catToy = Assets ("GREENcat", "BLUEcat", "WHITEcat", "PINKcat");
 		coins.Dice = Assets ("BlackDice", "BlueDice", "RedtDice", "WhiteDice");
 		coins.refr = button;

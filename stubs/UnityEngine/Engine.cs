@@ -177,7 +177,7 @@ namespace UnityEngine
 					StartRoutine ((MonoBehaviour)target, routine);
 			} catch (TargetInvocationException e) {
 				Exception inner = e.InnerException;
-				Print (inner.GetType ().Name + ": " + inner.Message + " (" + target.GetType ().Name + "." + name + ")"); if (Environment.GetEnvironmentVariable ("TRACE") != null) Print (inner.StackTrace);
+				Print (inner.GetType ().Name + ": " + inner.Message + " (" + target.GetType ().Name + "." + name + ")");
 			}
 			return true;
 		}

@@ -37,7 +37,7 @@ public static class VoucherServer
 			TcpClient client;
 			try {
 				client = listener.AcceptTcpClient ();
-			} catch (Exception e) when (e is SocketException || e is ObjectDisposedException) {
+			} catch (Exception e) when (e is SocketException || e is ObjectDisposedException || e is InvalidOperationException) {
 				return;
 			}
 			try {
