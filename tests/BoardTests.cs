@@ -218,8 +218,8 @@ public class BoardTests
 		Assert.Equal (-1.9f, Play.Find ("Right").transform.position.x);
 		Assert.True (System.GC.CollectionCount (0) > collections);
 		Transform box = Play.Find ("MysteryBoxAnimation(Clone)").transform;
-		Assert.InRange (box.eulerAngles.y, 10f, 20f);
+		Assert.InRange (box.localEulerAngles.y, 10f, 20f);
 		p.Do ("wait 3");
-		Assert.InRange (box.eulerAngles.y, 88f, 92f);
+		Assert.InRange (box.localEulerAngles.y, 88f, 92f);
 	}
 }

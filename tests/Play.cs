@@ -3,6 +3,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Runtime.CompilerServices;
 using System.IO;
 using System.Reflection;
@@ -51,6 +52,21 @@ public class Play
 	}
 
 	public string Prefs { get { return File.ReadAllText (prefs); } }
+
+	/// Plays the commands on the board in the host as a program of its own, so that the native
+	/// tracker's lines are in the output too.
+	public static string Run (string prefsJson, params string[] commands)
+	{
+		string file = Path.GetTempFileName ();
+		File.WriteAllText (file, prefsJson);
+		ProcessStartInfo info = new ProcessStartInfo ("dotnet") { ArgumentList = { typeof(Host).Assembly.Location, "2" }, RedirectStandardInput = true, RedirectStandardOutput = true };
+		info.Environment ["PLAYERPREFS"] = file;
+		using (Process host = Process.Start (info)) {
+			host.StandardInput.Write (string.Join ("\n", commands) + "\nscreen\n");
+			host.StandardInput.Close ();
+			return host.StandardOutput.ReadToEnd ();
+		}
+	}
 
 	public static GameObject Find (string name) { return Engine.objects.Find (o => o.name == name); }
 	public static T Get<T> (string name) where T : Component { return Find (name).GetComponent<T> (); }

@@ -1,6 +1,4 @@
 using System;
-using System.Diagnostics;
-using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
@@ -101,17 +99,7 @@ public class SaveTests
 	[Fact]
 	public void TrackMessagesReachTheNativeTracker ()
 	{
-		ProcessStartInfo start = new ProcessStartInfo ("dotnet", "\"" + Path.Combine (AppContext.BaseDirectory, "Host.dll") + "\"") {
-			RedirectStandardInput = true, RedirectStandardOutput = true, WorkingDirectory = Path.GetTempPath ()
-		};
-		start.Environment ["PLAYERPREFS"] = Path.Combine (Path.GetTempPath (), Guid.NewGuid () + ".json");
-		using (Process host = Process.Start (start)) {
-			host.StandardInput.Write ("load 2\nsend SYROREL track_50Coins\nquit\n");
-			host.StandardInput.Close ();
-			string output = host.StandardOutput.ReadToEnd ();
-			host.WaitForExit ();
-			Assert.Contains ("tracker: trackAction \"purchase 50 Coins Success  \" revenue 0.69 EURO", output);
-		}
+		Assert.Contains ("tracker: trackAction \"purchase 50 Coins Success  \" revenue 0.69 EURO", Play.Run ("{}", "send SYROREL track_50Coins"));
 	}
 
 	[Fact]

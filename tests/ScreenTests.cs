@@ -1,6 +1,5 @@
 // The board's screens: HUD buttons, exit prompt and back key, prize screens, shop and settings.
-using System.Diagnostics;
-using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -8,18 +7,9 @@ public class ScreenTests
 {
 	const string Welcome = "tap 383 755", CloseScreen = "tap 690 100", CloseSetting = "tap 700 430", SellButton = "tap 500 615";
 
-	/// Plays the commands on the host as a program of its own, so the tracker's lines are in the output.
 	static string Run (string ints, params string[] commands)
 	{
-		string prefs = Path.GetTempFileName ();
-		File.WriteAllText (prefs, "{\"ints\":{" + ints + "}}");
-		ProcessStartInfo info = new ProcessStartInfo ("dotnet") { ArgumentList = { typeof(Host).Assembly.Location, "2" }, RedirectStandardInput = true, RedirectStandardOutput = true };
-		info.Environment ["PLAYERPREFS"] = prefs;
-		using (Process host = Process.Start (info)) {
-			host.StandardInput.Write (Welcome + "\n" + string.Join ("\n", commands) + "\nscreen\n");
-			host.StandardInput.Close ();
-			return host.StandardOutput.ReadToEnd ();
-		}
+		return Play.Run ("{\"ints\":{" + ints + "}}", new[] { Welcome }.Concat (commands).ToArray ());
 	}
 
 	[Fact]

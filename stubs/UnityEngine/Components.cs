@@ -26,10 +26,6 @@ namespace UnityEngine
 		public Material material = new Material ();
 	}
 
-	public class MeshRenderer : Renderer
-	{
-	}
-
 	public class Collider : Component
 	{
 		public bool enabled = true, isTrigger;

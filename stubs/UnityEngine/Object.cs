@@ -186,7 +186,6 @@ namespace UnityEngine
 		}
 
 		public Vector3 localEulerAngles { get { return localRotation.eulerAngles; } set { localRotation = Quaternion.Euler (value); } }
-		public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler (value); } }
 
 		public void Rotate (float x, float y, float z) { localRotation = localRotation * Quaternion.Euler (x, y, z); }
 		public void Rotate (Vector3 e) { Rotate (e.x, e.y, e.z); }
