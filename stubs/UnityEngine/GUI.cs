@@ -94,8 +94,6 @@ namespace UnityEngine
 		}
 
 		public static bool Button (Rect r, string text) { return Button (r, text, null); }
-		public static bool Button (Rect r, Texture image) { return Button (r, image, null); }
-		public static bool Button (Rect r, Texture image, GUIStyle style) { return Clicked (Draw ("Button", r, image, null)); }
 
 		public static bool Button (Rect r, string text, GUIStyle style)
 		{
@@ -105,7 +103,6 @@ namespace UnityEngine
 		}
 
 		public static void Label (Rect r, string text) { Draw ("Label", r, null, text); }
-		public static void Label (Rect r, Texture image) { Draw ("Label", r, image, null); }
 		public static void Label (Rect r, string text, GUIStyle style) { Draw ("Label", r, null, text).image = Background (style); }
 		public static void DrawTexture (Rect r, Texture image) { Draw ("Texture", r, image, null); }
 
