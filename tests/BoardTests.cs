@@ -53,11 +53,12 @@ public class BoardTests
 	[Fact]
 	public void RefillCreditsMinutesAwayThenACoinEachPeriodBelow42 ()
 	{
-		string away = DateTime.Now.AddMinutes (-3).ToLongTimeString ();
-		Play p = new Play (2, "{\"ints\":{\"coins_left\":10,\"teddyVal0\":5,\"teddyVal1\":5,\"teddyVal2\":5,\"teddyVal3\":5},\"strings\":{\"lastActive\":\"" + away + "\"}}");
-		Assert.Contains ("coins_left: 13", p.Do ());
-		Assert.Contains ("coins_left: 14", p.Do ("wait 31"));
-		Assert.Contains ("coins_left: 15", p.Do ("wait 5"));
+		// The stamp holds a time of day only, so stay within today.
+		int away = Math.Min (3, (int)DateTime.Now.TimeOfDay.TotalMinutes);
+		Play p = new Play (2, "{\"ints\":{\"coins_left\":10,\"teddyVal0\":5,\"teddyVal1\":5,\"teddyVal2\":5,\"teddyVal3\":5},\"strings\":{\"lastActive\":\"" + DateTime.Now.AddMinutes (-away).ToLongTimeString () + "\"}}");
+		Assert.Contains ("coins_left: " + (10 + away), p.Do ());
+		Assert.Contains ("coins_left: " + (11 + away), p.Do ("wait 31"));
+		Assert.Contains ("coins_left: " + (12 + away), p.Do ("wait 5"));
 		p = new Play (2, "{\"ints\":{\"coins_left\":45}}");
 		string s = p.Do ("wait 31");
 		Assert.Contains ("coins_left: 45", s);

@@ -42,15 +42,6 @@ public class SaveTests
 	}
 
 	[Fact]
-	public void MinutesAwaySinceTheLastSaveAddCoinsAtStart ()
-	{
-		// The stamp holds a time of day only, so stay within today.
-		int away = Math.Min (10, (int)DateTime.Now.TimeOfDay.TotalMinutes);
-		Play p = new Play (2, "{\"ints\":{\"coins_left\":20},\"strings\":{\"lastActive\":\"" + DateTime.Now.AddMinutes (-away).ToLongTimeString () + "\"}}");
-		Assert.Contains ("text coins_left: " + (20 + away), p.Do ());
-	}
-
-	[Fact]
 	public void WelcomeBackCreditsTheTimeAway ()
 	{
 		// Quit 90 minutes ago with 20 coins: the coins-collected window offers 90 / 9 = 10.
@@ -100,17 +91,6 @@ public class SaveTests
 	public void TrackMessagesReachTheNativeTracker ()
 	{
 		Assert.Contains ("tracker: trackAction \"purchase 50 Coins Success  \" revenue 0.69 EURO", Play.Run ("{}", "send SYROREL track_50Coins"));
-	}
-
-	[Fact]
-	public void RemoveAdsPurchaseHidesTheAds ()
-	{
-		Play p = new Play ();
-		p.Do ("tap 300 750", "tap ShopBtn");
-		GoogleIAB.testOnlySucceedNextPurchase ();
-		Assert.Contains ("ads: hidden", p.Do ("tap 500 740"));
-		Assert.False (AdvertisementHandler.adsShowing);
-		Assert.Contains ("\"RemoveADFlag\":1", p.Prefs);
 	}
 
 	[Fact]

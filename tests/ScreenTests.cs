@@ -100,7 +100,8 @@ public class ScreenTests
 		GoogleIAB.testOnlySucceedNextPurchase ();
 		Assert.Contains ("coins_left: 400", p.Do ("tap 500 400"));
 		GoogleIAB.testOnlySucceedNextPurchase ();
-		p.Do ("tap 500 730");
+		Assert.Contains ("ads: hidden", p.Do ("tap 500 730"));
+		Assert.False (AdvertisementHandler.adsShowing);
 		Assert.Contains ("\"coinRegenLimit\":410", p.Prefs);
 		Assert.Contains ("\"RemoveADFlag\":1", p.Prefs);
 		Assert.DoesNotContain ("  gui ", p.Do (CloseScreen));
