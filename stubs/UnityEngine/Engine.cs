@@ -178,6 +178,8 @@ namespace UnityEngine
 			} catch (TargetInvocationException e) {
 				Exception inner = e.InnerException;
 				Print (inner.GetType ().Name + ": " + inner.Message + " (" + target.GetType ().Name + "." + name + ")");
+			} catch (ArgumentException) {
+				Print ("Error: " + target.GetType ().Name + "." + name + " does not take " + arg);
 			}
 			return true;
 		}
