@@ -34,13 +34,6 @@ public class Host
 		Engine.Frame ();
 	}
 
-	/// Runs frames for the given game seconds, or until the game quits.
-	public void Wait (float seconds)
-	{
-		for (int i = 0; i < Math.Round (seconds * 30) && !Engine.quit; i++)
-			Engine.Frame ();
-	}
-
 	static float Number (string s) { return float.Parse (s, CultureInfo.InvariantCulture); }
 
 	static GameObject Named (string name)
@@ -108,7 +101,8 @@ public class Host
 			Engine.Frame ();
 			break;
 		case "wait":
-			Wait (Number (w [1]));
+			for (int n = 0; n < Math.Round (Number (w [1]) * 30) && !Engine.quit; n++)
+				Engine.Frame ();
 			return;
 		case "pause":
 		case "resume":
