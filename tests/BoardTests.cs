@@ -135,6 +135,18 @@ public class BoardTests
 	}
 
 	[Fact]
+	public void RobotPartsLeaveWholeByTheirTaggedCollider ()
+	{
+		Play p = new Play ();
+		string s = p.Do ("send Coin Generation Script SPLPrizeRobotPartGenerate", "hit robotPart Tray");
+		Assert.DoesNotContain ("Robo_", s);
+		Assert.Contains ("object Wow(Clone) x1", s);
+		s = p.Do ("send Coin Generation Script SPLPrizeRobotPartGenerate", "hit robotPart Side");
+		Assert.DoesNotContain ("Robo_", s);
+		Assert.Matches ("object (unlucky|whatAShame)\\(Clone\\) x1", s);
+	}
+
+	[Fact]
 	public void CoinPlaysTheDropSoundOnItsFirstLandingAndABigCoinShakes ()
 	{
 		Play p = new Play (2, Prefs ("", "GOLD", "BIG"));
