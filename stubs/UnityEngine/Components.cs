@@ -22,7 +22,6 @@ namespace UnityEngine
 
 	public class Renderer : Component
 	{
-		public bool enabled = true;
 		public Material material = new Material ();
 	}
 
@@ -49,13 +48,13 @@ namespace UnityEngine
 	{
 		public AudioClip clip;
 		public float volume = 1f;
-		public bool playOnAwake = true;
 		public bool isPlaying { get { return playedAt >= 0 && Time.time - playedAt < 1f; } }
 		float playedAt = -1;
 
+		// Plays on awake, as a new AudioSource does in Unity.
 		void OnEnable ()
 		{
-			if (playOnAwake && clip)
+			if (clip)
 				Play ();
 		}
 
