@@ -88,7 +88,7 @@ public static class Scenes
 			cam.tag = "MainCamera";
 			mainMenuResolution menu = Obj ("Menu Layout").AddComponent<mainMenuResolution> ();
 			menu.bgGM = Obj ("BG");
-			menu.coinBoxNameGM = Obj ("CoinBoxName");
+			menu.coinBoxNameGM = Obj ("Title");
 			menu.playButtonGM = Obj ("Play", typeof(BoxCollider));
 			menu.settingButtonGM = Obj ("Setting", typeof(BoxCollider));
 			menu.WelcomeLabelGM = Obj ("WelcomeLabel");
@@ -138,14 +138,14 @@ public static class Scenes
 		coins.Teddy = new GameObject[4];
 		coins.Sweet = new GameObject[4];
 		coins.Ring = new GameObject[4];
+		coins.catToy = new GameObject[4];
+		coins.Dice = new GameObject[4];
 		if (!partsMade) {
 			partsMade = true;
 			Child (Asset ("BLUETeddy"), "BLUETeddy_geo");
 			foreach (GameObject part in Assets ("Robo_head", "Robo_heart", "Robo_l_arm", "Robo_r_arm", "Robo_l_leg", "Robo_r_leg", "Robo_torso"))
 				Child (part, "robotPart").tag = "robotPart";
 		}
-		coins.catToy = Assets ("GREENcat", "BLUEcat", "WHITEcat", "PINKcat");
-		coins.Dice = Assets ("BlackDice", "BlueDice", "RedtDice", "WhiteDice");
 		coins.refr = button;
 		coins.coins_left = Text ("coins_left").GetComponent<TextMesh> ();
 		coins.coins_waitingTime = Text ("coins_waitingTime").GetComponent<TextMesh> ();

@@ -302,8 +302,6 @@ public class CoinGeneration : MonoBehaviour
 		if (!PlayerPrefs.HasKey ("coins_left")) {
 			print ("Key does not exist");
 			PlayerPrefs.SetInt ("coins_left", 100);
-			// The stored default and the static value differ here (100 vs 150), so a first run
-			// shows 150 until the stored key is read back.
 			coinsLeft = 150;
 		}
 		

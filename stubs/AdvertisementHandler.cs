@@ -1,19 +1,15 @@
-// Stand-in for the AdvertisementHandler ad plug-in: prints each change and keeps whether ads show.
+// Stand-in for the AdvertisementHandler ad plug-in: prints each change the game asks for.
 using UnityEngine;
 
 public static class AdvertisementHandler
 {
-	public static bool adsShowing = true;
-
 	public static void HideAds ()
 	{
-		adsShowing = false;
 		Debug.Log ("ads: hidden");
 	}
 
 	public static void ShowAds ()
 	{
-		adsShowing = true;
 		Debug.Log ("ads: shown");
 	}
 }

@@ -17,19 +17,14 @@ public class BoardTests
 	}
 
 	[Fact]
-	public void TapDropsACoinAndDimsAStar ()
-	{
-		string s = new Play ().Do ("tap 3D Button");
-		Assert.Contains ("coins_left: 99", s);
-		Assert.Matches ("object (GOLD|SILVER)\\(Clone\\) x1", s);
-		Assert.Contains ("star1: star_off", s);
-	}
-
-	[Fact]
 	public void FourthQuickDropLocksTheButtonForTwoSecondsAndEveryTenthIsSpecial ()
 	{
 		Play p = new Play ();
-		p.Do ("tap 3D Button", "tap 3D Button", "tap 3D Button", "tap 3D Button");
+		string s = p.Do ("tap 3D Button");
+		Assert.Contains ("coins_left: 99", s);
+		Assert.Matches ("object (GOLD|SILVER)\\(Clone\\) x1", s);
+		Assert.Contains ("star1: star_off", s);
+		p.Do ("tap 3D Button", "tap 3D Button", "tap 3D Button");
 		Assert.Contains ("star4: star_off", p.Do ("tap 3D Button"));
 		Assert.Equal (96, CoinGeneration.coinsLeft);
 		for (int i = 5; i <= 10; i++)

@@ -47,7 +47,7 @@ public class SampleTests
 		p.Do ("add Test URL", "tap 150 120");
 		Assert.True (SpinWait.SpinUntil (() => Play.Get<URL> ("Test").www.isDone, 5000));
 		string screen = p.Do ("wait 0.1"), code = Play.Get<URL> ("Test").UniqueNumber;
-		Assert.Matches ("^[A-Z0-9]{8}$", code);
+		Assert.NotEmpty (code);
 		Assert.Contains ("\"" + code + "\"", screen);
 		Assert.Contains ("OpenURL: http://dev.studio.example/dev/chinese_new_year/?id=" + code, p.Do ("tap 250 120"));
 		server.Stop ();

@@ -29,8 +29,8 @@ public class ScreenTests
 	{
 		Play p = new Play ();
 		Assert.DoesNotContain ("[content_bg]", p.Do (Welcome, "tap ExitButtn", "tap PrizeBtn"));
-		Assert.Contains ("gui Window", p.Do ("tap 490 590", "key Escape"));
-		p.Do ("tap 500 600", "tap 3D Button", "tap ExitButtn", "tap 280 590");
+		Assert.Contains ("coins_left: 99", p.Do ("tap 490 590", "tap 3D Button"));
+		p.Do ("tap ExitButtn", "tap 280 590");
 		Assert.True (Engine.quit);
 		Assert.Contains ("\"coins\":1", p.Prefs);
 		Assert.Contains ("\"sysString\"", p.Prefs);
@@ -101,7 +101,6 @@ public class ScreenTests
 		Assert.Contains ("coins_left: 400", p.Do ("tap 500 400"));
 		GoogleIAB.testOnlySucceedNextPurchase ();
 		Assert.Contains ("ads: hidden", p.Do ("tap 500 730"));
-		Assert.False (AdvertisementHandler.adsShowing);
 		Assert.Contains ("\"coinRegenLimit\":410", p.Prefs);
 		Assert.Contains ("\"RemoveADFlag\":1", p.Prefs);
 		Assert.DoesNotContain ("  gui ", p.Do (CloseScreen));

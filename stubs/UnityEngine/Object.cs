@@ -119,8 +119,6 @@ namespace UnityEngine
 		public Component GetComponent (Type type) { return gameObject.GetComponent (type); }
 		public T GetComponent<T> () where T : Component { return gameObject.GetComponent<T> (); }
 		public void SendMessage (string method) { gameObject.SendMessage (method); }
-		public void SendMessage (string method, object value) { gameObject.SendMessage (method, value); }
-		public void SendMessage (string method, object value, SendMessageOptions options) { gameObject.SendMessage (method, value, options); }
 	}
 
 	public class Behaviour : Component
@@ -184,7 +182,7 @@ namespace UnityEngine
 			set { localRotation = parent == null ? value : Inverse (parent.rotation) * value; }
 		}
 
-		public Vector3 localEulerAngles { get { return localRotation.eulerAngles; } set { localRotation = Quaternion.Euler (value); } }
+		public Vector3 localEulerAngles { get { return localRotation.eulerAngles; } }
 
 		public void Rotate (float x, float y, float z) { localRotation = localRotation * Quaternion.Euler (x, y, z); }
 		public void Rotate (Vector3 e) { Rotate (e.x, e.y, e.z); }

@@ -161,11 +161,9 @@ namespace UnityEngine
 
 		public WWW (string url)
 		{
-			this.url = url;
 			request = new HttpClient ().GetAsync (url);
 		}
 
-		public string url { get; private set; }
 		public bool isDone { get { return request.IsCompleted; } }
 		public float progress { get { return isDone ? 1f : 0f; } }
 		public string text { get { return isDone && error == null ? Body () : ""; } }

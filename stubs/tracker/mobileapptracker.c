@@ -7,18 +7,6 @@ void initNativeCode(const char *advertiserId, const char *conversionKey)
 	fflush(stdout);
 }
 
-void trackInstall(void)
-{
-	printf("tracker: trackInstall\n");
-	fflush(stdout);
-}
-
-void trackUpdate(void)
-{
-	printf("tracker: trackUpdate\n");
-	fflush(stdout);
-}
-
 /* isId is a .NET bool, marshalled by default as a 4-byte int. */
 void trackAction(const char *eventName, int isId, double revenue, const char *currencyCode)
 {
