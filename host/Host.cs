@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 
 public class Host
@@ -116,7 +117,7 @@ public class Host
 			foreach (string s in w.Skip (i)) {
 				Component c = g.AddComponent (Script (s));
 				// Objects the inspector would have handed in get blank prefabs named by their field.
-				foreach (System.Reflection.FieldInfo f in c.GetType ().GetFields ())
+				foreach (FieldInfo f in c.GetType ().GetFields ())
 					if (f.FieldType == typeof(GameObject) && f.GetValue (c) == null)
 						f.SetValue (c, Engine.Prefab (f.Name));
 			}
@@ -140,15 +141,36 @@ public class Host
 		case "screen":
 			Console.Write (Show ());
 			return;
+		case "show":
+			if ((g = Named (rest)) != null)
+				Inspect (g);
+			return;
 		case "quit":
 			Engine.quit = true;
 			return;
 		default:
-			Console.WriteLine ("commands: tap X Y | tap NAME | swipe DX DY | type TEXT | key NAME | hit A B | wait SECONDS | pause | resume | add NAME SCRIPT... | enable NAME SCRIPT | send NAME METHOD [ARG] | load SCENE | screen | quit");
+			Console.WriteLine ("commands: tap X Y | tap NAME | swipe DX DY | type TEXT | key NAME | hit A B | wait SECONDS | pause | resume | add NAME SCRIPT... | enable NAME SCRIPT | send NAME METHOD [ARG] | load SCENE | screen | show NAME | quit");
 			return;
 		}
 		// One more frame, so that the screen shows what the command brought about.
 		Engine.Frame ();
+	}
+
+	static string Vector (Vector3 v) { return string.Format (CultureInfo.InvariantCulture, "({0}, {1}, {2})", v.x, v.y, v.z); }
+
+	/// Prints what the editor's inspector shows of an object: its place, whether it is active, and
+	/// each component with its enabled state and its public fields of plain types.
+	static void Inspect (GameObject g)
+	{
+		Transform t = g.transform;
+		Console.WriteLine (g.name + ": position " + Vector (t.position) + " rotation " + Vector (t.rotation.eulerAngles) + " scale " + Vector (t.localScale) + (g.activeInHierarchy ? " active" : " inactive"));
+		foreach (Component c in g.GetComponents (typeof(Component))) {
+			string line = "  " + c.GetType ().Name + (c is Behaviour ? (((Behaviour)c).enabled ? " enabled" : " disabled") : "");
+			foreach (FieldInfo f in c.GetType ().GetFields (BindingFlags.Instance | BindingFlags.Public))
+				if (f.FieldType.IsPrimitive || f.FieldType == typeof(string))
+					line += " " + f.Name + "=" + Convert.ToString (f.GetValue (c), CultureInfo.InvariantCulture);
+			Console.WriteLine (line);
+		}
 	}
 
 	/// What a player would see: the scene, the GUI of the last frame, the texts and textures of

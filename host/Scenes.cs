@@ -81,7 +81,7 @@ public static class Scenes
 			Obj ("Main Camera", typeof(Camera), typeof(AudioListener)).tag = "MainCamera";
 			Obj ("Loading", typeof(LoadingScreen));
 			Obj ("loadingBar", typeof(Renderer), typeof(LoadingBarScript));
-			Obj ("Music", typeof(AudioSource), typeof(DontDestroyOnLoad));
+			Obj ("Music", typeof(AudioSource), typeof(DontDestroyOnLoad)).audio.clip = (AudioClip)Resources.Load ("Sounds/music");
 			break;
 		case 1:
 			GameObject cam = Obj ("Main Camera", typeof(Camera), typeof(AudioListener), typeof(MainMenu));

@@ -60,11 +60,11 @@ public class MenuTests
 	public void MusicSurvivesSceneLoadsAndFollowsTheMusicSwitch ()
 	{
 		Play p = new Play (0);
-		p.Do ("tap 400 700", "wait 1");
-		Assert.True (Play.Get<AudioSource> ("Music").enabled);
-		p.Do ("tap 650 800", "tap 600 640");
+		Assert.True (Play.Get<AudioSource> ("Music").isPlaying);
+		Assert.DoesNotContain ("sound: music", p.Do ("tap 400 700", "wait 1", "tap 650 800", "tap 600 640"));
 		Assert.False (Play.Get<AudioListener> ("Main Camera").enabled);
 		Assert.Contains ("scene 2", p.Do ("load 2"));
 		Assert.False (Play.Get<AudioSource> ("Music").enabled);
+		Assert.Contains ("sound: music", p.Do ("tap 383 755", "tap settingBtn", "tap 570 650"));
 	}
 }

@@ -116,6 +116,9 @@ public class ScreenTests
 		Assert.Contains ("coins_left: 99", p.Do (CloseSetting, "tap 3D Button", "wait 1.6"));
 		Assert.DoesNotContain ("sound: coin_drop1", p.Do ("tap 3D Button", "wait 1.6"));
 		Assert.Contains ("sound: coin_drop1", p.Do ("tap settingBtn", "tap 570 580", CloseSetting, "tap 3D Button", "wait 1.6"));
+		// Music off switches the camera's source off, and the tray's sounds play through it.
+		Assert.DoesNotContain ("sound: coin_collect2", p.Do ("hit Tray GOLD(Clone)"));
+		Assert.Contains ("sound: coin_collect2", p.Do ("tap settingBtn", "tap 570 650", CloseSetting, "hit Tray GOLD(Clone)"));
 	}
 
 	[Fact]

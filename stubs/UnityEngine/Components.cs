@@ -58,8 +58,13 @@ namespace UnityEngine
 				Play ();
 		}
 
+		// As in Unity, a disabled source, or one on an inactive object, plays nothing and warns.
 		public void Play ()
 		{
+			if (!enabled || !gameObject.activeInHierarchy) {
+				Engine.Print ("Warning: Can not play a disabled audio source");
+				return;
+			}
 			playedAt = Time.time;
 			Engine.Print ("sound: " + (clip ? clip.name : name));
 		}
