@@ -58,10 +58,10 @@ namespace UnityEngine
 				Play ();
 		}
 
-		// As in Unity, a disabled source, or one on an inactive object, plays nothing and warns.
+		// As in Unity, a source that is not live (disabled, or on an inactive object) plays nothing and warns.
 		public void Play ()
 		{
-			if (!enabled || !gameObject.activeInHierarchy) {
+			if (!live) {
 				Engine.Print ("Warning: Can not play a disabled audio source");
 				return;
 			}
