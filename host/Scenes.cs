@@ -173,7 +173,7 @@ public static class Scenes
 		GameObject prizeGM = Obj ("prizeGM");
 		foreach (Type t in new[] { typeof(newPrizes), typeof(SPLPrizeUI), typeof(newSplPrizeScript), typeof(NewShopScript), typeof(NewsettingScript) })
 			((Behaviour)prizeGM.AddComponent (t)).enabled = false;
-		// Slider stays on: newPrizes never switches it on outside a help popup, and it scrolls only while newPrizes is.
+		// Slider stays on: newPrizes switches it off under its popups, and it scrolls only while newPrizes is.
 		prizeGM.AddComponent<Slider> ();
 		prizeGM.GetComponent<newPrizes> ().exitButtonGM = GameObject.Find ("ExitButtn");
 

@@ -296,7 +296,7 @@ public class CoinGeneration : MonoBehaviour
 		}
 		
 		if (!PlayerPrefs.HasKey ("lastActive")) {
-			PlayerPrefs.SetString ("lastActive", System.DateTime.Now.ToLongTimeString ());
+			PlayerPrefs.SetString ("lastActive", System.DateTime.Now.ToString ());
 		}
 	
 		if (!PlayerPrefs.HasKey ("coins_left")) {
@@ -337,8 +337,7 @@ public class CoinGeneration : MonoBehaviour
 		
 		// Offline refill: one coin per whole minute since the last save of "lastActive". Example:
 		// 7 minutes away with 20 coins gives 27, then clamped to coinRegenLimit. The stored string
-		// holds only a time of day, so the parsed date is today, and a gap across midnight gives
-		// negative minutes that the clamp floors at 0.
+		// holds the date and time, so a gap across midnight counts in full.
 		TimeSpan ts = System.DateTime.Now - Convert.ToDateTime (PlayerPrefs.GetString ("lastActive"));
 		int minutes = (int)ts.TotalMinutes;
 		coinsLeft = PlayerPrefs.GetInt ("coins_left") + minutes;
@@ -346,7 +345,7 @@ public class CoinGeneration : MonoBehaviour
 		PlayerPrefs.SetInt ("coins_left", coinsLeft);
 		// The stamp is rewritten right after crediting, so the same gap is never credited twice on
 		// the next Awake.
-		PlayerPrefs.SetString ("lastActive", System.DateTime.Now.ToLongTimeString ());	
+		PlayerPrefs.SetString ("lastActive", System.DateTime.Now.ToString ());	
 		
 		goldTxt = true;
 		
@@ -515,7 +514,7 @@ public class CoinGeneration : MonoBehaviour
 			}
 			
 			// Timed refill stops at 42 even when coinRegenLimit is higher. Only the offline credit
-			// in Awake or other sources go above 42, and above 42 the countdown text is hidden.
+			// in Awake or other sources go above 42, and from 42 up the countdown text is hidden.
 			if (coinsLeft < coinRegenLimit && coinsLeft < 42) {
 				coinsLeft++;
 			
@@ -531,7 +530,7 @@ public class CoinGeneration : MonoBehaviour
 		}
 	
 		if (coinsLeft < coinRegenLimit) {
-			if (coinsLeft > 42) {
+			if (coinsLeft >= 42) {
 				coins_waitingTime.text = string.Empty;
 				CoinNameGM.SetActive (true);
 			} else {
@@ -648,17 +647,17 @@ public class CoinGeneration : MonoBehaviour
 	
 	/// <summary>
 	/// The three decrements bring i from 4 to 1 over about 4.5 seconds. StarOnFunction may lower it
-	/// further at the same time.
+	/// further at the same time, and neither takes it below 0.
 	/// </summary>
 	IEnumerator DisableGeneration ()
 	{
 		yield return new WaitForSeconds (2f);
-		i--;
+		if (i > 0) i--;
 		coin_Button.controlIsEnabled = true;
 		yield return new WaitForSeconds (1.2f);
-		i--;
+		if (i > 0) i--;
 		yield return new WaitForSeconds (1.3f);
-		i--;
+		if (i > 0) i--;
 		
 		coinsLeft_In_One_Go.RevertToStatic ();
 	}
@@ -1197,13 +1196,13 @@ public class CoinGeneration : MonoBehaviour
 	
 	/// <summary>
 	/// Toggles the wall. Only raising it schedules the reset, which uses the cat-based
-	/// wallDownTimer rather than a fixed 15 seconds. Lowering it by hand leaves any pending reset
-	/// in place, and that reset just sets the flag to false again.
+	/// wallDownTimer rather than a fixed 15 seconds. Lowering it by hand cancels the pending reset.
 	/// </summary>
 	void Gates ()
 	{
 		if (WallUpDown.flag) {
 			WallUpDown.flag = false;
+			CancelInvoke ("ResetWallAfter15Sec");
 		} else {
 			WallUpDown.flag = true;
 			Invoke ("ResetWallAfter15Sec", wallDownTimer);

@@ -100,7 +100,8 @@ public class MysteryBoxFunctionality : MonoBehaviour {
 		
 		
 			// A new request is made on each enable, so every time the box is reopened a new code
-			// is fetched.
+			// is fetched; the last box's code is cleared first.
+			UniqueNumber = string.Empty;
 			www = new WWW(url);
         	StartCoroutine(WaitForRequest(www));
 		
@@ -130,12 +131,11 @@ public class MysteryBoxFunctionality : MonoBehaviour {
 			gameObject.SetActive(false);
 		}
 		
-		if(GUI.Button(new Rect(417,772,208,87),string.Empty,redeemStyle)){
+		if(GUI.Button(new Rect(417,772,208,87),string.Empty,redeemStyle) && UniqueNumber != string.Empty){
 		
 			
-			// If the request has not finished or has failed, UniqueNumber is still empty or holds
-			// the previous code, and that is what gets sent.
-			Application.OpenURL(shareURL + UniqueNumber);
+			// Redeem works only once this box's request has brought a code.
+			Application.OpenURL(shareURL + WWW.EscapeURL(UniqueNumber));
 			
 			exitButtonGM.GetComponent<BoxCollider>().enabled = true;
 			prizeBtnGM.GetComponent<BoxCollider>().enabled = true;
@@ -164,8 +164,8 @@ public class MysteryBoxFunctionality : MonoBehaviour {
         	// no errors
             Debug.Log("WWW Ok!: " + www);
 			
-			// The whole response body is taken as the code, untrimmed.
-			UniqueNumber = www.text;
+			// The response body, trimmed, is the code.
+			UniqueNumber = www.text.Trim();
 			Debug.Log("Unique Number"+UniqueNumber);
 			
         } else {

@@ -53,9 +53,8 @@ public class PauseGameCount : MonoBehaviour {
 	{
 		if(pauseGame.number == 2)
 		{
-			// Minutes holds only the minutes part of the interval, so a 1 h 5 min pause credits 5
-			// coins, not 65.
-			PuaseTime = pauseGame.IntervalTime.Minutes ;
+			// Whole minutes of the interval, so a 1 h 5 min pause credits 65 coins.
+			PuaseTime = (int)pauseGame.IntervalTime.TotalMinutes ;
 			CoinGeneration.coinsLeft += PuaseTime;
 			// Moving number to 3 makes this credit run once per pause instead of every frame.
 			pauseGame.number = 3;
@@ -127,10 +126,10 @@ public class PauseGameCount : MonoBehaviour {
 					OffLineCoinFlag = true;
 				}
 				Debug.Log ("difference"+PrizeScript.difference);
-				Hour_Exit = PrizeScript.difference.Hours;
+				Hour_Exit = (int)PrizeScript.difference.TotalHours;
 				MIn_Exit = PrizeScript.difference.Minutes;
-				// Adds whole hours as minutes; days in the difference are ignored, so 1 day 2 h 30
-				// min counts as 150 minutes.
+				// Adds whole hours, days included, as minutes, so 1 day 2 h 30 min counts as 1590
+				// minutes.
 				MIn_Exit = MIn_Exit + (Hour_Exit*60);
 				
 				

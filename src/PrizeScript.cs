@@ -143,9 +143,8 @@ public int heigh_CloseBtn;
 			GUI.DrawTexture(new Rect(xValueOfTickBtn,400 ,widthofCrossNTickBtn,88), TickExitBtn);
 			
 			
-			// The hit area is narrower than the drawn tick image, which is widthofCrossNTickBtn
-			// wide starting at xValueOfTickBtn.
-			if (GUI.Button (new Rect(302,400, 150, 95), "", GUIStyle.none))
+			// The hit area covers the drawn tick image, widthofCrossNTickBtn wide from xValueOfTickBtn.
+			if (GUI.Button (new Rect(xValueOfTickBtn,400, widthofCrossNTickBtn, 95), "", GUIStyle.none))
 			{
 				Debug.Log ("Exit YES");
 				// RequireReceiver logs an error if no SaveState handler exists, so a missing save

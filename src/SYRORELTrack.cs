@@ -33,7 +33,7 @@ public class SYRORELTrack : MonoBehaviour {
 		
 				// Event names go to the plugin exactly as written, trailing spaces included, so
 				// reports must use the same strings.
-				trackAction("purchase 50 Coins Success  ", false, 0.69, "EURO");
+				trackAction("purchase 50 Coins Success  ", false, 0.69, "EUR");
 		
 			
 			}
@@ -42,15 +42,15 @@ public class SYRORELTrack : MonoBehaviour {
 		/// The tracker records the event string, not the method name.
 		/// </summary>
 		void track_300Coins(){
-				trackAction("purchase 350 Coins Success", false, 4.99, "EURO");
+				trackAction("purchase 350 Coins Success", false, 4.99, "EUR");
 			}
 		
 		void track_750Coins(){
-				trackAction("purchase 750 Coins Success", false, 9.99, "EURO");
+				trackAction("purchase 750 Coins Success", false, 9.99, "EUR");
 			}
 		
 		void track_2000Coins(){
-				trackAction("purchase 2000 Coins Success", false, 19.99, "EURO");
+				trackAction("purchase 2000 Coins Success", false, 19.99, "EUR");
 		}
 		
 		
@@ -58,7 +58,7 @@ public class SYRORELTrack : MonoBehaviour {
 		/// Reports the same 0.69 amount as the 50-coin pack.
 		/// </summary>
 		void track_RemoveADS(){
-				trackAction("purchase remove ADS", false, 0.69, "EURO");
+				trackAction("purchase remove ADS", false, 0.69, "EUR");
 		
 			}
 		
@@ -67,84 +67,84 @@ public class SYRORELTrack : MonoBehaviour {
 		/// amount.
 		/// </summary>
 		void track_SellTeddy(){
-				trackAction("Earn 10 Coins buy selling Teddy ", false, 0, "EURO");
+				trackAction("Earn 10 Coins buy selling Teddy ", false, 0, "EUR");
 		
 			}
 		
 		void track_SellCatToy(){
-				trackAction("Earn 9 Coins  buy selling Cat toy ", false, 0, "EURO");
+				trackAction("Earn 9 Coins  buy selling Cat toy ", false, 0, "EUR");
 		
 			}
 		
 		void track_SellSweet(){
-				trackAction("Earn 8 Coins buy selling Sweet Lollypop ", false, 0, "EURO");
+				trackAction("Earn 8 Coins buy selling Sweet Lollypop ", false, 0, "EUR");
 		
 			}
 		void track_SellDice(){
-				trackAction("Earn 9 Coins buy selling Dice  ", false, 0, "EURO");
+				trackAction("Earn 9 Coins buy selling Dice  ", false, 0, "EUR");
 		
 			}
 		
 		void track_SellRing(){
-				trackAction("Earn 10 Coins buy selling Ring  ", false, 0, "EURO");
+				trackAction("Earn 10 Coins buy selling Ring  ", false, 0, "EUR");
 		
 			}
 		
 		void track_SellRobot(){
-				trackAction("Earn 200 Coins buy selling Robot  ", false, 0, "EURO");
+				trackAction("Earn 200 Coins buy selling Robot  ", false, 0, "EUR");
 		
 			}
 		
 		void track_SellRobotPart(){
-				trackAction("Earn 17 Coins buy selling Robot Part  ", false, 0, "EURO");
+				trackAction("Earn 17 Coins buy selling Robot Part  ", false, 0, "EUR");
 		
 			}
 		
 		void track_SellRobotHeart(){
-				trackAction("Earn 25 Coins buy selling Robot  Heart ", false, 0, "EURO");
+				trackAction("Earn 25 Coins buy selling Robot  Heart ", false, 0, "EUR");
 		
 			}
 		
 		void track_SellCrown(){
-				trackAction("Earn 200 Coins buy selling Crown  ", false, 0, "EURO");
+				trackAction("Earn 200 Coins buy selling Crown  ", false, 0, "EUR");
 		
 			}
 		
 		void track_SellCrownpart(){
-				trackAction("Earn 20 Coins buy selling Crown Part  ", false, 0, "EURO");
+				trackAction("Earn 20 Coins buy selling Crown Part  ", false, 0, "EUR");
 		
 			}
 		void track_SellCharmBracelet(){
-				trackAction("Earn 180 Coins buy selling charm bracelet", false, 0, "EURO");
+				trackAction("Earn 180 Coins buy selling charm bracelet", false, 0, "EUR");
 		
 			}
 		
 		void track_SellCharmBraceletParts(){
-				trackAction("Earn 16 Coins buy selling charm bracelet Part  ", false, 0, "EURO");
+				trackAction("Earn 16 Coins buy selling charm bracelet Part  ", false, 0, "EUR");
 		
 			}
 		
 		
 		
 		void track_CoinLessThan10(){
-				trackAction("Coin Less than 10 ,Chance user can buy Coins  ", false, 0, "EURO");
+				trackAction("Coin Less than 10 ,Chance user can buy Coins  ", false, 0, "EUR");
 		
 			}
 		
 		
 		void track_adsDisplay(){
-				trackAction("Display Ad Banner success  ", false, 0, "EURO");
+				trackAction("Display Ad Banner success  ", false, 0, "EUR");
 		
 			}
 		
 		
 		void track_purchaseCancelled(){
-				trackAction("Coin Purchase Cancel ", false, 0, "EURO");
+				trackAction("Coin Purchase Cancel ", false, 0, "EUR");
 		
 			}
 		
 		void track_purchasepurchaseFailed(){
-				trackAction("Coin Purchase Failed ", false, 0, "EURO");
+				trackAction("Coin Purchase Failed ", false, 0, "EUR");
 		
 			}
 }

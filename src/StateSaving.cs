@@ -14,6 +14,7 @@ public class StateSaving : MonoBehaviour {
 		if (pause) {
 			//save state
 			SaveState();
+			PlayerPrefs.Save();
 		}
 	}
 	
@@ -53,7 +54,7 @@ public class StateSaving : MonoBehaviour {
 		
 		// saving time of the system
 		
-		PlayerPrefs.SetString ("lastActive", System.DateTime.Now.ToLongTimeString());
+		PlayerPrefs.SetString ("lastActive", System.DateTime.Now.ToString());
 		
 		
 		// shake Counter value save state

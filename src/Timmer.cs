@@ -25,8 +25,8 @@ public class Timmer : MonoBehaviour
 	{
 		// Calculate the rest time
 		float timeSinceStart = Time.time - startTime;
-		// Goes negative once time runs out; nothing stops it at zero.
-		restSeconds = countDownSeconds - timeSinceStart;
+		// Stops at zero once time runs out.
+		restSeconds = Mathf.Max (0, countDownSeconds - timeSinceStart);
 
 		// Round restseconds up
 		// We need it also as int
@@ -34,8 +34,7 @@ public class Timmer : MonoBehaviour
 
 		// Calculate rest minutes and seconds from restSeconds
 		displaySeconds = roundedRestSeconds % 60;
-		// Integer split: 125 seconds shows as 02:05. Past zero the % result is negative, so the
-		// display turns odd.
+		// Integer split: 125 seconds shows as 02:05.
 		displayMinutes = roundedRestSeconds / 60;
 
 		// format to display it as usual like 02:25

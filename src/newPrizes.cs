@@ -124,7 +124,7 @@ public class newPrizes : MonoBehaviour {
 		
 		ringArray[2]=(Texture2D)Resources.Load("GUI-HUD/GUI/prize_buttons/ringEmerald_btn");	
 		
-		ringArray[3]=(Texture2D)Resources.Load("GUI-HUD/GUI/prize_buttons/ringDiamond_btn");	
+		ringArray[3]=(Texture2D)Resources.Load("GUI-HUD/GUI/prize_buttons/ringSapphire_btn");	
 
 		
 
@@ -509,9 +509,8 @@ public class newPrizes : MonoBehaviour {
 					GUI.Label (new Rect(578f,681f+hSliderValue,25,25),"", starONStyle); 
 					GUI.Label (new Rect(606f,681f+hSliderValue,25,25),"", starONStyle); 
 					GUI.Label (new Rect(634f,681f+hSliderValue,25,25),"", starONStyle);
-					// This case places its fourth star at a different spot from the other rows, at
-					// x = 561 and y offset 675.
-					GUI.Label (new Rect(561f,675f+hSliderValue,25,25),"", starONStyle);
+					GUI.Label (new Rect(578f,724f+hSliderValue,25,25),"", starONStyle);
+					GUI.Label (new Rect(606f,724f+hSliderValue,25,25),"", starONStyle);
 					break;
 		    	case 6:
 		        	GUI.Label (new Rect(578f,681f+hSliderValue,25,25),"", starONStyle); 
@@ -648,31 +647,29 @@ public class newPrizes : MonoBehaviour {
 			
 			if(SetWhichObjectGetPressed == string.Empty && !beerTextFlag && !catTextFlag && !diceTextFlag && !ringTextFlag && !sweetTextFlag)
 			{
-				// The tap targets here start at +225, but the lolly tiles are drawn from +258. A
-				// tap area that does not line up with its tile will need checking if either value
-				// changes.
-				if(GUI.Button(new Rect(123,225+hSliderValue,87, 123), string.Empty, GUIStyle.none))	
+				// The tap targets start at +258, where the lolly tiles are drawn.
+				if(GUI.Button(new Rect(123,258+hSliderValue,87, 123), string.Empty, GUIStyle.none))	
 				{
 					if(collisionCheck.sweet0Val > 0)
 					{
 						SetWhichObjectGetPressed = "sweetLollyRed";
 					}
 				}
-				if(GUI.Button(new Rect(231,225+hSliderValue,87, 123), string.Empty, GUIStyle.none))	
+				if(GUI.Button(new Rect(231,258+hSliderValue,87, 123), string.Empty, GUIStyle.none))	
 				{
 					if(collisionCheck.sweet3Val > 0)
 					{
 						SetWhichObjectGetPressed = "sweetLollyGreen";
 					}
 				}
-				if(GUI.Button(new Rect(338,225+hSliderValue,87, 123), string.Empty, GUIStyle.none))	
+				if(GUI.Button(new Rect(338,258+hSliderValue,87, 123), string.Empty, GUIStyle.none))	
 				{
 					if(collisionCheck.sweet1Val > 0)
 					{
 						SetWhichObjectGetPressed = "sweetLollyYellow";
 					}
 				}
-				if(GUI.Button(new Rect(448,225+hSliderValue,87, 123), string.Empty, GUIStyle.none))	
+				if(GUI.Button(new Rect(448,258+hSliderValue,87, 123), string.Empty, GUIStyle.none))	
 				{
 					if(collisionCheck.sweet2Val > 0)
 					{
@@ -761,13 +758,13 @@ public class newPrizes : MonoBehaviour {
 		}
 		
 		// The lolly and dice stars are drawn after the group is closed, so the group does not clip
-		// them. They also ignore the row's visibility window and are drawn at every scroll
-		// position.
+		// them. Each is drawn only while its row is, in the same scroll window.
 		GUI.EndGroup();
 
 		
 		// The lolly tier uses the same rule as the other rows: the star count is the lowest count
 		// across the four colours.
+		if (hSliderValue < 504f && hSliderValue > -95)
 		switch (Mathf.Min(sweetCounter)) {
 		    case 0:
 		       		break; 
@@ -806,6 +803,7 @@ public class newPrizes : MonoBehaviour {
 		   	 		break; 
 		}
 			
+		if (hSliderValue <= 265f)
 		switch (Mathf.Min(diceCounter)) {
 		    case 0:
 		       		break; 
@@ -825,24 +823,23 @@ public class newPrizes : MonoBehaviour {
 		        	GUI.Label (new Rect(578f,479f+hSliderValue,25,25),"", starONStyle);  
 		        	GUI.Label (new Rect(606f,479f+hSliderValue,25,25),"", starONStyle); 
 		        	GUI.Label (new Rect(634f,479f+hSliderValue,25,25),"", starONStyle); 
-		        	// The second star row for dice uses offset 357, which is above the first row
-		        	// at 479. The other categories put their second row below the first.
-		        	GUI.Label (new Rect(578f,357f+hSliderValue,25,25),"", starONStyle);
+		        	// Stars 4 to 6 go on a second row 42 units below the first, as in the other rows.
+		        	GUI.Label (new Rect(578f,521f+hSliderValue,25,25),"", starONStyle);
 		        	break;
 		    case 5:
 					GUI.Label (new Rect(578f,479f+hSliderValue,25,25),"", starONStyle); 
 					GUI.Label (new Rect(606f,479f+hSliderValue,25,25),"", starONStyle); 
 					GUI.Label (new Rect(634f,479f+hSliderValue,25,25),"", starONStyle);
-					GUI.Label (new Rect(578f,357f+hSliderValue,25,25),"", starONStyle);
-					GUI.Label (new Rect(606f,357f+hSliderValue,25,25),"", starONStyle);
+					GUI.Label (new Rect(578f,521f+hSliderValue,25,25),"", starONStyle);
+					GUI.Label (new Rect(606f,521f+hSliderValue,25,25),"", starONStyle);
 		    		break; 
 		    case 6:
 		        	GUI.Label (new Rect(578f,479f+hSliderValue,25,25),"", starONStyle); 
 					GUI.Label (new Rect(606f,479f+hSliderValue,25,25),"", starONStyle); 
 					GUI.Label (new Rect(634f,479f+hSliderValue,25,25),"", starONStyle);
-					GUI.Label (new Rect(578f,357f+hSliderValue,25,25),"", starONStyle);
-					GUI.Label (new Rect(606f,357f+hSliderValue,25,25),"", starONStyle);
-					GUI.Label (new Rect(634f,357f+hSliderValue,25,25),"", starONStyle);
+					GUI.Label (new Rect(578f,521f+hSliderValue,25,25),"", starONStyle);
+					GUI.Label (new Rect(606f,521f+hSliderValue,25,25),"", starONStyle);
+					GUI.Label (new Rect(634f,521f+hSliderValue,25,25),"", starONStyle);
 		   	 		break; 
 		}
 		
@@ -962,18 +959,15 @@ public class newPrizes : MonoBehaviour {
 			}
 		}
 		
-		// The Slider component is only switched on or off while a help popup is open. When no help
-		// popup is open, its current state is kept.
-		if(beerTextFlag || catTextFlag || diceTextFlag || ringTextFlag || sweetTextFlag)
+		// The Slider component is switched off while a help or sell popup is open, and on again
+		// when none is.
+		if(beerTextFlag || catTextFlag || diceTextFlag || ringTextFlag || sweetTextFlag || SetWhichObjectGetPressed != string.Empty)
 		{
-			if(SetWhichObjectGetPressed != string.Empty)
-			{
-				gameObject.GetComponent<Slider>().enabled = false;
-			}
-			else
-			{
-				gameObject.GetComponent<Slider>().enabled = true;
-			}
+			gameObject.GetComponent<Slider>().enabled = false;
+		}
+		else
+		{
+			gameObject.GetComponent<Slider>().enabled = true;
 		}
 
 		

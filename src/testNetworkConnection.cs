@@ -17,8 +17,11 @@ public class testNetworkConnection : MonoBehaviour
 		// check if connection through wifi
 		if (Application.internetReachability == NetworkReachability.ReachableViaLocalAreaNetwork)
 		{
-			// Only ever set true; losing Wi-Fi later does not clear it.
 			isConnectedToInternet = true;
+		}
+		else
+		{
+			isConnectedToInternet = false;
 		}
 		Debug.Log("connection" + isConnectedToInternet);
 	}

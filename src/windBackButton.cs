@@ -69,7 +69,7 @@ public class windBackButton : MonoBehaviour {
 
 	void DoWindow0 (int windowID) {
 		GUI.DrawTexture(new Rect(xValueOfTickBtn, 268,  widthofCrossNTickBtn, 88), TickExitBtn);
-     	if (GUI.Button(new Rect(205, 268, 160, 95),"",GUIStyle.none))
+     	if (GUI.Button(new Rect(xValueOfTickBtn, 268, widthofCrossNTickBtn, 95),"",GUIStyle.none))
 		{
 			Debug.Log("yes");
 			statesaveGm.SendMessage("SaveState");

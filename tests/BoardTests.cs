@@ -27,7 +27,10 @@ public class BoardTests
 		p.Do ("tap 3D Button", "tap 3D Button", "tap 3D Button");
 		Assert.Contains ("star4: star_off", p.Do ("tap 3D Button"));
 		Assert.Equal (96, CoinGeneration.coinsLeft);
-		for (int i = 5; i <= 10; i++)
+		// A drop once the button is free locks it again; both locks and the star timer walk the
+		// count back to 0, not below, so the next drop dims the first star.
+		Assert.Contains ("star1: star_off", p.Do ("wait 2.1", "tap 3D Button", "wait 6", "tap 3D Button"));
+		for (int i = 7; i <= 10; i++)
 			p.Do ("wait 2.1", "tap 3D Button");
 		Assert.Equal (90, CoinGeneration.coinsLeft);
 		Assert.Matches ("object (PRIZE|SHAKE|GATE)\\(Clone\\) x1", p.Do ());
@@ -48,10 +51,11 @@ public class BoardTests
 	[Fact]
 	public void RefillCreditsMinutesAwayThenACoinEachPeriodBelow42 ()
 	{
-		// The stamp holds a time of day only, so stay within today.
-		int away = Math.Min (3, (int)DateTime.Now.TimeOfDay.TotalMinutes);
-		Play p = new Play (2, "{\"ints\":{\"coins_left\":10,\"teddyVal0\":5,\"teddyVal1\":5,\"teddyVal2\":5,\"teddyVal3\":5},\"strings\":{\"lastActive\":\"" + DateTime.Now.AddMinutes (-away).ToLongTimeString () + "\"}}");
+		// The stamp holds the date too, so a gap across midnight counts.
+		int away = 3;
+		Play p = new Play (2, "{\"ints\":{\"coins_left\":10,\"teddyVal0\":5,\"teddyVal1\":5,\"teddyVal2\":5,\"teddyVal3\":5},\"strings\":{\"lastActive\":\"" + DateTime.Now.AddMinutes (-away) + "\"}}");
 		Assert.Contains ("coins_left: " + (10 + away), p.Do ());
+		Assert.Contains ("\"lastActive\":\"" + DateTime.Today.ToShortDateString (), p.Prefs);
 		Assert.Contains ("coins_left: " + (11 + away), p.Do ("wait 31"));
 		Assert.Contains ("coins_left: " + (12 + away), p.Do ("wait 5"));
 		p = new Play (2, "{\"ints\":{\"coins_left\":45}}");

@@ -67,6 +67,7 @@ public class SampleTests
 		Assert.Contains ("gui Texture (0,0 1536x2048)\n", s);
 		Assert.Contains ("\"Bottom-right\"", s);
 		Assert.Contains ("connectionTrue", s);
+		Assert.Contains ("\"00:00\"", p.Do ("wait 60"));
 		Assert.Contains ("scene 1 \"Menu\" at 0.0 s", p.Do ("tap 150 120"));
 	}
 

@@ -59,10 +59,17 @@ public class SaveTests
 		screen = p.Do ("wait 4");
 		Assert.DoesNotContain ("[WelcomeBack_bg11]", screen);
 		Assert.Contains ("text coins_left: 35", screen);
+		// A pause of 65 minutes credits all 65, hours included.
+		p.Do ("pause");
+		typeof(pauseGame).GetField ("pauseTime", BindingFlags.Instance | BindingFlags.NonPublic).SetValue (Play.Get<pauseGame> ("Pause"), DateTime.Now.AddMinutes (-65));
+		Assert.Contains ("text coins_left: 100", p.Do ("resume"));
+		// Quit a day and 90 minutes ago: (1440 + 90) / 9 = 170.
+		p = new Play (2, "{\"ints\":{\"coins_left\":20},\"strings\":{\"sysString\":\"" + DateTime.Now.AddDays (-1).AddMinutes (-90).ToBinary () + "\"}}");
+		Assert.Contains ("\"170\"", p.Do ());
 	}
 
 	[Fact]
-	public void MysteryBoxShowsAVoucherAndAFailedFetchKeepsTheOldOne ()
+	public void MysteryBoxShowsAVoucherAndAFailedFetchRedeemsNothing ()
 	{
 		Play p = new Play ();
 		TcpListener server = VoucherServer.Start (0);
@@ -74,23 +81,27 @@ public class SaveTests
 		string code = box.www.text;
 		Assert.NotEmpty (code);
 		Assert.Contains ("\"" + code + "\"", p.Do ("wait 0.1"));
-		p.Do ("tap 200 840");
+		Assert.Contains ("OpenURL: http://voucher.example/dev/chinese_new_year/?id=" + code + "\n", p.Do ("tap 500 840"));
 		Assert.False (box.gameObject.activeSelf);
 		Assert.True (Play.Find ("3D Button").collider.enabled);
-		// The server is gone: the next box fails to fetch and Redeem shares the code it had.
+		// The server is gone: the next box fails to fetch, shows no code and Redeem opens nothing.
 		server.Stop ();
 		p.Do ("send Tray MysteryBoxScreen");
 		for (int i = 0; i < 200 && !box.www.isDone; i++)
 			Thread.Sleep (10);
-		Assert.Contains ("WWW Error", p.Do ("wait 0.1"));
-		Assert.Contains ("OpenURL: http://voucher.example/dev/chinese_new_year/?id=" + code, p.Do ("tap 500 840"));
+		string s = p.Do ("wait 0.1");
+		Assert.Contains ("WWW Error", s);
+		Assert.DoesNotContain (code, s);
+		Assert.DoesNotContain ("OpenURL", p.Do ("tap 500 840"));
+		Assert.True (box.gameObject.activeSelf);
+		p.Do ("tap 200 840");
 		Assert.False (box.gameObject.activeSelf);
 	}
 
 	[Fact]
 	public void TrackMessagesReachTheNativeTracker ()
 	{
-		Assert.Contains ("tracker: trackAction \"purchase 50 Coins Success  \" revenue 0.69 EURO", Play.Run ("{}", "send SYROREL track_50Coins"));
+		Assert.Contains ("tracker: trackAction \"purchase 50 Coins Success  \" revenue 0.69 EUR\n", Play.Run ("{}", "send SYROREL track_50Coins"));
 	}
 
 	[Fact]

@@ -139,6 +139,7 @@ namespace UnityEngine
 	public class MonoBehaviour : Behaviour
 	{
 		public void Invoke (string method, float time) { Engine.invokes.Add (new Engine.Invocation { target = this, method = method, due = Time.time + time, repeat = -1 }); }
+		public void CancelInvoke (string method) { Engine.invokes.RemoveAll (i => i.target == this && i.method == method); }
 		public void InvokeRepeating (string method, float time, float repeatRate) { Engine.invokes.Add (new Engine.Invocation { target = this, method = method, due = Time.time + time, repeat = repeatRate }); }
 		public Coroutine StartCoroutine (IEnumerator routine) { return Engine.StartRoutine (this, routine); }
 		public static void print (object message) { Debug.Log (message); }

@@ -77,7 +77,7 @@ namespace UnityEngine
 			}
 		}
 
-		static void Save () { File.WriteAllText (storePath, JsonSerializer.Serialize (store)); }
+		public static void Save () { File.WriteAllText (storePath, JsonSerializer.Serialize (store)); }
 
 		public static bool HasKey (string key) { return Data.ints.ContainsKey (key) || Data.strings.ContainsKey (key); }
 		public static int GetInt (string key) { return GetInt (key, 0); }
@@ -164,6 +164,7 @@ namespace UnityEngine
 			request = new HttpClient ().GetAsync (url);
 		}
 
+		public static string EscapeURL (string s) { return Uri.EscapeDataString (s); }
 		public bool isDone { get { return request.IsCompleted; } }
 		public float progress { get { return isDone ? 1f : 0f; } }
 		public string text { get { return isDone && error == null ? Body () : ""; } }

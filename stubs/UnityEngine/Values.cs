@@ -127,6 +127,7 @@ namespace UnityEngine
 	{
 		public static float Clamp (float v, float min, float max) { return v < min ? min : v > max ? max : v; }
 		public static int Clamp (int v, int min, int max) { return v < min ? min : v > max ? max : v; }
+		public static float Max (float a, float b) { return Math.Max (a, b); }
 		public static int Min (params int[] v) { int m = v [0]; foreach (int i in v) if (i < m) m = i; return m; }
 		public static float Abs (float v) { return Math.Abs (v); }
 		public static int CeilToInt (float v) { return (int)Math.Ceiling (v); }
