@@ -2,8 +2,8 @@ using UnityEngine;
 using System;
 
 /// <summary>
-/// Times each trip away from the app. PauseGameCount credits the whole minutes of IntervalTime when number is
-/// 2, and the welcome-back window shows while flag is set.
+/// Times each trip away from the app. PauseGameCount credits the whole minutes of IntervalTime
+/// when number is 2, and the welcome-back window shows while flag is set.
 /// </summary>
 public class pauseGame : MonoBehaviour {
 	public static int number;
