@@ -6,7 +6,7 @@ using System.Net.Sockets;
 using UnityEngine;
 using Xunit;
 
-// The board, "Dozer 1": coins, tray, side, power-ups and its set-up scripts (J7-J14, J28-J30).
+// The board, "Dozer 1": coins, tray, side, power-ups and its set-up scripts.
 public class BoardTests
 {
 	/// PlayerPrefs with these int entries and a saved board holding these items (by name).
