@@ -12,7 +12,7 @@ public class CoinGeneration : MonoBehaviour
 	public GameObject[] Sweet;
 	public GameObject mysteryBox;
 	
-	int i;
+	int quickDropCount;
 	public GameObject tapHere;
 	
 	enum types_of_coins
@@ -271,8 +271,8 @@ public class CoinGeneration : MonoBehaviour
 	/// </summary>
 	void StarOnFunction ()
 	{
-		if (i > 0) {
-			i--;
+		if (quickDropCount > 0) {
+			quickDropCount--;
 		}
 	}
 	
@@ -397,9 +397,9 @@ public class CoinGeneration : MonoBehaviour
 			coins_waitingTime.text = coinsWaitTime.ToString ();
 		}
 		
-		// i counts coins dropped in quick succession (0 to 4). StarOnFunction takes one off every
-		// 5 seconds, and each step turns off one more star.
-		switch (i) {
+		// quickDropCount counts coins dropped in quick succession (0 to 4). StarOnFunction takes
+		// one off every 5 seconds, and each step turns off one more star.
+		switch (quickDropCount) {
 		
 		case 0 :
 			star1.renderer.material.mainTexture = on_Star;
@@ -628,15 +628,15 @@ public class CoinGeneration : MonoBehaviour
 			go.rigidbody.isKinematic = false;
 			
 			// Plays the animation for the count before this drop, then advances it.
-			coinsLeft_In_One_Go.PlayAnim (i);
+			coinsLeft_In_One_Go.PlayAnim (quickDropCount);
 
-			if (i < 5) {
-				i++;
+			if (quickDropCount < 5) {
+				quickDropCount++;
 			}
 			
 			// The fourth quick drop locks the button. DisableGeneration releases it after 2
 			// seconds and walks the counter back down.
-			if (i == 4) {
+			if (quickDropCount == 4) {
 				coin_Button.controlIsEnabled = false;
 				StartCoroutine (DisableGeneration ());
 			}
@@ -646,18 +646,18 @@ public class CoinGeneration : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// The three decrements bring i from 4 to 1 over about 4.5 seconds. StarOnFunction may lower it
-	/// further at the same time, and neither takes it below 0.
+	/// The three decrements bring quickDropCount from 4 to 1 over about 4.5 seconds.
+	/// StarOnFunction may lower it further at the same time, and neither takes it below 0.
 	/// </summary>
 	IEnumerator DisableGeneration ()
 	{
 		yield return new WaitForSeconds (2f);
-		if (i > 0) i--;
+		if (quickDropCount > 0) quickDropCount--;
 		coin_Button.controlIsEnabled = true;
 		yield return new WaitForSeconds (1.2f);
-		if (i > 0) i--;
+		if (quickDropCount > 0) quickDropCount--;
 		yield return new WaitForSeconds (1.3f);
-		if (i > 0) i--;
+		if (quickDropCount > 0) quickDropCount--;
 		
 		coinsLeft_In_One_Go.RevertToStatic ();
 	}
@@ -1200,11 +1200,11 @@ public class CoinGeneration : MonoBehaviour
 	/// </summary>
 	void Gates ()
 	{
-		if (WallUpDown.flag) {
-			WallUpDown.flag = false;
+		if (WallUpDown.raised) {
+			WallUpDown.raised = false;
 			CancelInvoke ("ResetWallAfter15Sec");
 		} else {
-			WallUpDown.flag = true;
+			WallUpDown.raised = true;
 			Invoke ("ResetWallAfter15Sec", wallDownTimer);
 		}
 		
@@ -1212,7 +1212,7 @@ public class CoinGeneration : MonoBehaviour
 	
 	void ResetWallAfter15Sec ()
 	{
-		WallUpDown.flag = false;
+		WallUpDown.raised = false;
 		
 	}
 }

@@ -4,7 +4,7 @@ public class CoinScript : MonoBehaviour
 {
 	public GameObject cameraSound;	
 	
-	bool notShaken = false;
+	bool shaken = false;
 	bool hasFallen = false;
 	
 	void Start()
@@ -17,7 +17,7 @@ public class CoinScript : MonoBehaviour
 		if(Time.timeSinceLevelLoad<2) //starting
 		{
 			hasFallen = true;
-			notShaken = true;
+			shaken = true;
 
 			return;
 		 }
@@ -37,9 +37,9 @@ public class CoinScript : MonoBehaviour
 			}			
 		}	
 		
-		if(transform.name.Contains("BIG") && !notShaken)
+		if(transform.name.Contains("BIG") && !shaken)
 		{
-			notShaken = true;
+			shaken = true;
 			
 			GameObject temp = GameObject.FindGameObjectWithTag("coinGeneration");	
 			temp.SendMessage("Shake");	

@@ -4,7 +4,7 @@ using UnityEngine;
 /// exit.
 /// </summary>
 public class PauseGameCount : MonoBehaviour {
-	public static int PuaseTime;
+	public static int PauseTime;
 	public Texture2D welComeWindow;
 	public Texture2D CoinCollectedWindow;
 	
@@ -16,7 +16,7 @@ public class PauseGameCount : MonoBehaviour {
 	public GUIStyle pauseCounterStyle;
 	
 	float Hour_Exit;
-	float MIn_Exit;
+	float Min_Exit;
 	int ExitCoins;
 	
 	public static bool OffLineCoinFlag;
@@ -51,13 +51,13 @@ public class PauseGameCount : MonoBehaviour {
 	// Update is called once per frame
 	void Update () 
 	{
-		if(pauseGame.number == 2)
+		if(pauseGame.pauseState == 2)
 		{
 			// Whole minutes of the interval, so a 1 h 5 min pause credits 65 coins.
-			PuaseTime = (int)pauseGame.IntervalTime.TotalMinutes ;
-			CoinGeneration.coinsLeft += PuaseTime;
+			PauseTime = (int)pauseGame.IntervalTime.TotalMinutes ;
+			CoinGeneration.coinsLeft += PauseTime;
 			// Moving number to 3 makes this credit run once per pause instead of every frame.
-			pauseGame.number = 3;
+			pauseGame.pauseState = 3;
 		}
 	}
 	
@@ -66,7 +66,7 @@ public class PauseGameCount : MonoBehaviour {
 		// Lays out the window on a 768x1024 portrait grid scaled to the real screen.
 		GUI.matrix = Matrix4x4.TRS(new Vector3(0,0,0),Quaternion.identity,new Vector3(Screen.width/768f, Screen.height/1024f, 1));
 		
-		if(pauseGame.flag == true)
+		if(pauseGame.welcomeBackFlag == true)
 		{
 			if(CoinGeneration.coinsLeft > 42)
 			{
@@ -77,7 +77,7 @@ public class PauseGameCount : MonoBehaviour {
 			{
 				
 				GUI.DrawTexture(new Rect (45,0,676,912),CoinCollectedWindow);
-				GUI.Label(new Rect (381,323,width,height),""+PuaseTime,pauseCounterStyle);
+				GUI.Label(new Rect (381,323,width,height),""+PauseTime,pauseCounterStyle);
 			}
 		}
 		
@@ -127,16 +127,16 @@ public class PauseGameCount : MonoBehaviour {
 				}
 				Debug.Log ("difference"+PrizeScript.difference);
 				Hour_Exit = (int)PrizeScript.difference.TotalHours;
-				MIn_Exit = PrizeScript.difference.Minutes;
+				Min_Exit = PrizeScript.difference.Minutes;
 				// Adds whole hours, days included, as minutes, so 1 day 2 h 30 min counts as 1590
 				// minutes.
-				MIn_Exit = MIn_Exit + (Hour_Exit*60);
+				Min_Exit = Min_Exit + (Hour_Exit*60);
 				
 				
 				
 				// One coin per 9 minutes away, truncated: 150 minutes gives 16 coins. Recomputed
 				// each frame, and added only on Continue.
-				ExitCoins = (int)MIn_Exit/9;
+				ExitCoins = (int)Min_Exit/9;
 				GUI.DrawTexture(new Rect (45,0,676,912),CoinCollectedWindow);
 				GUI.Label(new Rect (381,323,width,height),""+ExitCoins,pauseCounterStyle);
 				

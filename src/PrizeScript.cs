@@ -61,9 +61,9 @@ public int heigh_CloseBtn;
 		{
 			currentDate = System.DateTime.Now;
 			long temp = Convert.ToInt64(PlayerPrefs.GetString("sysString"));
-			// Reads the ticks written by ToBinary on exit; this local shadows the oldDate field.
-			DateTime oldDate = DateTime.FromBinary(temp);
-			difference = currentDate.Subtract(oldDate);
+			// Reads the value written by ToBinary on exit.
+			DateTime quitDate = DateTime.FromBinary(temp);
+			difference = currentDate.Subtract(quitDate);
 		}
 		catch(Exception)
 		{

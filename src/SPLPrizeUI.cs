@@ -95,13 +95,13 @@ public class SPLPrizeUI : MonoBehaviour {
 	
 	//flags for check which prize is clicked
 	public static bool SPLprizeCharmFlag = false;
-	public static bool SPLPrizeRobotFlag = false;
+	public static bool SPLPrizeRobotOffFlag = false;
 	public static bool SPLPrizeCrownFlag = false;
 	
 	
 	public Texture2D mini_UIBG;// background of help screen
 	public Texture2D robotHelpText;// help text on robotScreen
-	public Texture2D robotActualHelpText;//help text for first screen activated from SPLPrizeRobotFlag flag
+	public Texture2D robotActualHelpText;//help text for first screen activated from SPLPrizeRobotOffFlag flag
 	public Texture2D crownActualHelpText;//help text for Second screen activated from SplPrizeCrownFalg flag
 	public Texture2D charmActualHelpText;//help text for Second screen activated from SplPrizeCharmFalg flag
 	
@@ -389,7 +389,7 @@ public class SPLPrizeUI : MonoBehaviour {
 		
 		//first window screen from where other screen is activated
 
-			if(SPLPrizeRobotFlag==false)
+			if(SPLPrizeRobotOffFlag==false)
 			{
 				// Background for the robot screen. Everything below in this block sits on top of
 				// it.

@@ -762,7 +762,7 @@ public class collisionCheck : MonoBehaviour {
                // The mystery box always plays its sound and effects, whatever wowFlag is. The
                // wowFlag only limits the popup.
                Debug.Log("come in mysery box colection "+ col.collider.name );
-               MyseryBoxSoundPlay();
+               MysteryBoxSoundPlay();
                Instantiate(NewEffect);
                Instantiate(MysteryBoxAnimationPlayGM);
                // The mystery box screen opens 6.8 seconds later, which gives the box animation
@@ -1055,7 +1055,7 @@ public class collisionCheck : MonoBehaviour {
        ScoreKeeper.score++;
    }
    int previousScore ;
-   int tempPreviousScore ;
+   int previousPrizeScore ;
     void OnGUI() {
         // Score drives both the HUD bar and the level: the bar shows score % 100, and the level is
         // score / 100. Example: score 347 gives a bar fill of 47 and level 3.
@@ -1069,11 +1069,11 @@ public class collisionCheck : MonoBehaviour {
        levelNumber = ScoreKeeper.score / 100;
        LevelNumberGM.GetComponent<TextMesh>().text = (levelNumber).ToString();                   //DISPLAY THE LEVEL AFTER EVERY 100 COLLECION
         // OnGUI can run several times per frame and the score may stay on a multiple of 30 for a
-        // while. tempPreviousScore makes sure the prize-drop effect plays once per new multiple of
+        // while. previousPrizeScore makes sure the prize-drop effect plays once per new multiple of
         // 30.
-        if(ScoreKeeper.score%30 == 0 && ScoreKeeper.score!=0 && ScoreKeeper.score > tempPreviousScore){
+        if(ScoreKeeper.score%30 == 0 && ScoreKeeper.score!=0 && ScoreKeeper.score > previousPrizeScore){
             Instantiate(prizeDropEffect);                                                        //PARTICALE SYSTEM CALL OF PRIZEDROP
-            tempPreviousScore = ScoreKeeper.score;
+            previousPrizeScore = ScoreKeeper.score;
         }
        // Same guard as above for multiples of 100: previousScore makes the level-up rewards fire
        // once per new hundred, and the score != 0 check keeps them from firing at zero.
@@ -1158,7 +1158,7 @@ public class collisionCheck : MonoBehaviour {
            
        }
    }
-   void MyseryBoxSoundPlay()
+   void MysteryBoxSoundPlay()
    {
        Instantiate(NewEffect);
        if (!NewsettingScript.soundOffStyleFlag)

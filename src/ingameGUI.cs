@@ -16,11 +16,10 @@ public class ingameGUI : MonoBehaviour
 		width = 85;
 		Debug.Log("my width" + Screen.width);
 
-		// The local x hides the field x, so the field is never set here; both switch branches
-		// apply the same wall positions.
-		int x = Screen.height;
+		// Both switch branches apply the same wall positions.
+		int screenHeight = Screen.height;
 
-		switch (x)
+		switch (screenHeight)
 		{
 		case 1280:
 			// Only x changes; y and z keep the values the walls already had.

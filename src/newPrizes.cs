@@ -273,7 +273,7 @@ public class newPrizes : MonoBehaviour {
 			// hSliderValue = 625, Start's initial value, this button is drawn at y = 249.
 			if (GUI.Button(new Rect(174, hSliderValue - 376 , 425, 95), string.Empty, RobotBtnStyle)) 
 			{ 
-				SPLPrizeUI.SPLPrizeRobotFlag = false;
+				SPLPrizeUI.SPLPrizeRobotOffFlag = false;
 				SPLPrizeUI.SPLprizeCharmFlag = false;
 				SPLPrizeUI.SPLPrizeCrownFlag = false;
 				
@@ -288,7 +288,7 @@ public class newPrizes : MonoBehaviour {
 			if (GUI.Button(new Rect(174, hSliderValue - 252, 425, 95), string.Empty, CrownBtnStyle)) 
 			{ 
 				SPLPrizeUI.SPLPrizeCrownFlag = true;
-				SPLPrizeUI.SPLPrizeRobotFlag = true;
+				SPLPrizeUI.SPLPrizeRobotOffFlag = true;
 				SPLPrizeUI.SPLprizeCharmFlag = false;
 				enabled = false;
 				gameObject.GetComponent<SPLPrizeUI>().enabled = true;
@@ -301,7 +301,7 @@ public class newPrizes : MonoBehaviour {
 			{
 				SPLPrizeUI.SPLprizeCharmFlag = true;
 				SPLPrizeUI.SPLPrizeCrownFlag = false;
-				SPLPrizeUI.SPLPrizeRobotFlag = true;
+				SPLPrizeUI.SPLPrizeRobotOffFlag = true;
 				
 				enabled = false;
 				gameObject.GetComponent<SPLPrizeUI>().enabled = true;

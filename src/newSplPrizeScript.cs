@@ -100,7 +100,7 @@ public class newSplPrizeScript : MonoBehaviour
 		// flag from an earlier choice carries over.
 		if(GUI.Button(new Rect(227, 271, 313, 77), "", GUIStyle.none))
 		{
-			SPLPrizeUI.SPLPrizeRobotFlag = false;
+			SPLPrizeUI.SPLPrizeRobotOffFlag = false;
 			SPLPrizeUI.SPLprizeCharmFlag = false;
 			SPLPrizeUI.SPLPrizeCrownFlag = false;
 			this.enabled = false;
@@ -113,7 +113,7 @@ public class newSplPrizeScript : MonoBehaviour
 			// apart by the charm and crown flags.
 			SPLPrizeUI.SPLprizeCharmFlag = true;
 			SPLPrizeUI.SPLPrizeCrownFlag = false;
-			SPLPrizeUI.SPLPrizeRobotFlag = true;
+			SPLPrizeUI.SPLPrizeRobotOffFlag = true;
 			this.enabled = false;
 			GetComponent<SPLPrizeUI> ().enabled = true;
 		}
@@ -121,7 +121,7 @@ public class newSplPrizeScript : MonoBehaviour
 		if(GUI.Button(new Rect(227, 462, 313, 77), "", GUIStyle.none))
 		{
 			SPLPrizeUI.SPLPrizeCrownFlag = true;
-			SPLPrizeUI.SPLPrizeRobotFlag = true;
+			SPLPrizeUI.SPLPrizeRobotOffFlag = true;
 			SPLPrizeUI.SPLprizeCharmFlag = false;
 			this.enabled = false;
 			GetComponent<SPLPrizeUI> ().enabled = true;
