@@ -1187,9 +1187,7 @@ public class CoinGeneration : MonoBehaviour
 			return;
 		}
 		
-		float randomFloat = 0f;
-		randomFloat = 4f;
-		iTween.PunchPosition (floor, iTween.Hash ("amount", new Vector3 (0f, 0.1f, randomFloat), "time", 1.0f));
+		iTween.PunchPosition (floor, iTween.Hash ("amount", new Vector3 (0f, 0.1f, 4f), "time", 1.0f));
 		iTween.PunchPosition (Camera.main.gameObject, iTween.Hash ("x", 1f, "time", 1f));
 		
 	}

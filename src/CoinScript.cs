@@ -41,8 +41,7 @@ public class CoinScript : MonoBehaviour
 		{
 			shaken = true;
 			
-			GameObject temp = GameObject.FindGameObjectWithTag("coinGeneration");	
-			temp.SendMessage("Shake");	
+			GameObject.FindGameObjectWithTag("coinGeneration").SendMessage("Shake");	
 		 }
 	}
 }

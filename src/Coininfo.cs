@@ -15,15 +15,10 @@ public class CoinInfo {
     /// culture.
     /// </summary>
     public static Vector3 Vector3FromString(string Vector3string) {
-        Vector3 temp;
-
         string[] sArray = Vector3string.Split(',');
-        sArray[0] = sArray[0].ToString().Substring(1);
-        sArray[2] = sArray[2].ToString().Substring(0,sArray[2].ToString().Length-1); //For removing )
+        sArray[0] = sArray[0].Substring(1);
+        sArray[2] = sArray[2].Substring(0,sArray[2].Length-1); //For removing )
         //store as a Vector3
-
-        temp = new Vector3(float.Parse(sArray[0]),float.Parse(sArray[1]),float.Parse(sArray[2]));
-
-        return temp;
+        return new Vector3(float.Parse(sArray[0]),float.Parse(sArray[1]),float.Parse(sArray[2]));
     }
 }

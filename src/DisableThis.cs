@@ -14,6 +14,6 @@ public class DisableThis : MonoBehaviour {
 	}
 	void Update()
 	{
-		((AudioSource)this.gameObject.GetComponent<AudioSource>()).enabled=!NewsettingScript.soundOffStyleFlag;
+		this.gameObject.GetComponent<AudioSource>().enabled=!NewsettingScript.soundOffStyleFlag;
 	}
 }

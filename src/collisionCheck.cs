@@ -1127,21 +1127,21 @@ public class collisionCheck : MonoBehaviour {
        // already playing, so they never cut off another clip.
        if (!NewsettingScript.soundOffStyleFlag && !cam_Object.audio.isPlaying)
        {
-           cam_Object.GetComponent<AudioSource>().audio.clip = Resources.Load("Sounds/special_item") as AudioClip;
+           cam_Object.audio.clip = Resources.Load("Sounds/special_item") as AudioClip;
            cam_Object.audio.Play();
        }
    }
    void coinCollectSoundPlay() {
        if (!NewsettingScript.soundOffStyleFlag && !cam_Object.audio.isPlaying)
        {
-           cam_Object.GetComponent<AudioSource>().audio.clip = Resources.Load("Sounds/coin_collect2") as AudioClip;
+           cam_Object.audio.clip = Resources.Load("Sounds/coin_collect2") as AudioClip;
            cam_Object.audio.Play();
        }
    }
    void FireCrackerSoundPlay() {
        if (!NewsettingScript.soundOffStyleFlag && !cam_Object.audio.isPlaying)
        {
-           cam_Object.GetComponent<AudioSource>().audio.clip = Resources.Load("Sounds/Firecracker") as AudioClip;
+           cam_Object.audio.clip = Resources.Load("Sounds/Firecracker") as AudioClip;
            cam_Object.audio.Play();
            
        }  
@@ -1153,7 +1153,7 @@ public class collisionCheck : MonoBehaviour {
        // created even when sound is off.
        if (!NewsettingScript.soundOffStyleFlag)
        {
-           cam_Object.GetComponent<AudioSource>().audio.clip = Resources.Load("Sounds/special_collect") as AudioClip;
+           cam_Object.audio.clip = Resources.Load("Sounds/special_collect") as AudioClip;
            cam_Object.audio.Play();
            
        }
@@ -1163,7 +1163,7 @@ public class collisionCheck : MonoBehaviour {
        Instantiate(NewEffect);
        if (!NewsettingScript.soundOffStyleFlag)
        {
-           cam_Object.GetComponent<AudioSource>().audio.clip = Resources.Load("Sounds/MysteryBoxCollect") as AudioClip;
+           cam_Object.audio.clip = Resources.Load("Sounds/MysteryBoxCollect") as AudioClip;
            cam_Object.audio.Play();
            
        }
