@@ -603,24 +603,24 @@ public class CoinGeneration : MonoBehaviour
 			switch (randomSilverGoldCoin) {
 			case 0:
 				
-				go = Instantiate (Coins [0], generationPoint, Quaternion.Euler (0f, 0f, 0f)) as GameObject;
+				go = Instantiate (Coins [(int)types_of_coins.gold], generationPoint, Quaternion.Euler (0f, 0f, 0f)) as GameObject;
 				Invoke ("coinDropSoundPlay", .52f);
 				break;
 				
 			case 1:
 				
-				go = Instantiate (Coins [0], generationPoint, Quaternion.Euler (180f, -180f, 0f)) as GameObject;
+				go = Instantiate (Coins [(int)types_of_coins.gold], generationPoint, Quaternion.Euler (180f, -180f, 0f)) as GameObject;
 				Invoke ("coinDropSoundPlay", .52f);
 				break;
 				
 			case 2:
-				go = Instantiate (Coins [1], generationPoint, Quaternion.Euler (0f, 0f, 0f)) as GameObject;
+				go = Instantiate (Coins [(int)types_of_coins.silver], generationPoint, Quaternion.Euler (0f, 0f, 0f)) as GameObject;
 				Invoke ("coinDropSoundPlay", .52f);
 				break;
 				
 			case 3:
 				
-				go = Instantiate (Coins [0], generationPoint, Quaternion.Euler (180f, -180f, 0f)) as GameObject;
+				go = Instantiate (Coins [(int)types_of_coins.gold], generationPoint, Quaternion.Euler (180f, -180f, 0f)) as GameObject;
 				Invoke ("coinDropSoundPlay", .52f);
 				break;
 				
@@ -761,27 +761,27 @@ public class CoinGeneration : MonoBehaviour
 	/// </summary>
 	void Generate6BIGCoinForCoinShower ()
 	{
-		GameObject go = Instantiate (Coins [2], new Vector3 (0.0f, 3.0f, 11.0f), Quaternion.Euler (180f, -180f, 0f)) as GameObject;
+		GameObject go = Instantiate (Coins [(int)types_of_coins.bigCoin], new Vector3 (0.0f, 3.0f, 11.0f), Quaternion.Euler (180f, -180f, 0f)) as GameObject;
 			
 		go.rigidbody.isKinematic = false;
 		
-		go = Instantiate (Coins [0], new Vector3 (0.0f, 3.0f, 11.0f), transform.rotation) as GameObject;
+		go = Instantiate (Coins [(int)types_of_coins.gold], new Vector3 (0.0f, 3.0f, 11.0f), transform.rotation) as GameObject;
 			
 		go.rigidbody.isKinematic = false;
 		
-		go = Instantiate (Coins [0], new Vector3 (0.0f, 3.0f, 11.0f), Quaternion.Euler (180f, -180f, 0f)) as GameObject;
+		go = Instantiate (Coins [(int)types_of_coins.gold], new Vector3 (0.0f, 3.0f, 11.0f), Quaternion.Euler (180f, -180f, 0f)) as GameObject;
 			
 		go.rigidbody.isKinematic = false;
 		
-		go = Instantiate (Coins [0], new Vector3 (0.0f, 3.0f, 11.0f), transform.rotation) as GameObject;
+		go = Instantiate (Coins [(int)types_of_coins.gold], new Vector3 (0.0f, 3.0f, 11.0f), transform.rotation) as GameObject;
 			
 		go.rigidbody.isKinematic = false;
 		
-		go = Instantiate (Coins [0], new Vector3 (0.0f, 3.0f, 11.0f), Quaternion.Euler (180f, -180f, 0f)) as GameObject;
+		go = Instantiate (Coins [(int)types_of_coins.gold], new Vector3 (0.0f, 3.0f, 11.0f), Quaternion.Euler (180f, -180f, 0f)) as GameObject;
 			
 		go.rigidbody.isKinematic = false;
 		
-		go = Instantiate (Coins [0], new Vector3 (0.0f, 3.0f, 11.0f), Quaternion.Euler (180f, -180f, 0f)) as GameObject;
+		go = Instantiate (Coins [(int)types_of_coins.gold], new Vector3 (0.0f, 3.0f, 11.0f), Quaternion.Euler (180f, -180f, 0f)) as GameObject;
 			
 		go.rigidbody.isKinematic = false;
 	 
@@ -790,7 +790,7 @@ public class CoinGeneration : MonoBehaviour
 	void bigCoinGenerate ()
 	{
 		Handheld.Vibrate ();
-		GameObject go = Instantiate (Coins [2], new Vector3 (0.0f, 3.0f, 11.0f), transform.rotation) as GameObject;
+		GameObject go = Instantiate (Coins [(int)types_of_coins.bigCoin], new Vector3 (0.0f, 3.0f, 11.0f), transform.rotation) as GameObject;
 		go.rigidbody.isKinematic = false;
 	}
 	
@@ -826,15 +826,15 @@ public class CoinGeneration : MonoBehaviour
 		
 		switch (randomNoBigPrizeShake) {
 		case 1:
-			go = Instantiate (Coins [5], new Vector3 (4.0f, 0.0f, 11.0f), Quaternion.Euler (new Vector3 (0f, 0f, 0f))) as GameObject;
+			go = Instantiate (Coins [(int)types_of_coins.prizeCoin], new Vector3 (4.0f, 0.0f, 11.0f), Quaternion.Euler (new Vector3 (0f, 0f, 0f))) as GameObject;
 			go.rigidbody.isKinematic = false;
 			break;
 		case 2:
-			go = Instantiate (Coins [4], new Vector3 (-4.0f, 0.0f, 11.0f), Quaternion.Euler (new Vector3 (180f, -180f, 0f))) as GameObject;
+			go = Instantiate (Coins [(int)types_of_coins.shakeCoin], new Vector3 (-4.0f, 0.0f, 11.0f), Quaternion.Euler (new Vector3 (180f, -180f, 0f))) as GameObject;
 			go.rigidbody.isKinematic = false;
 			break;
 		case 3:
-			go = Instantiate (Coins [3], new Vector3 (4.0f, 0.0f, 10.0f), Quaternion.Euler (new Vector3 (0f, 0f, 0f))) as GameObject;
+			go = Instantiate (Coins [(int)types_of_coins.gateCoin], new Vector3 (4.0f, 0.0f, 10.0f), Quaternion.Euler (new Vector3 (0f, 0f, 0f))) as GameObject;
 			go.rigidbody.isKinematic = false;
 			break;
 		}

@@ -243,35 +243,35 @@ public class StateSaving : MonoBehaviour {
 			{
 				// Branches run in order and use Contains, so a name holding two of these words
 				// takes the first match; new checks must go after any word they contain.
-				GameObject g=coinToBeGenerated[0];
+				GameObject g=coinToBeGenerated[(int)types_of_coins.big];
 				Instantiate(g,_info[i].pos,Quaternion.Euler(_info[i].angles));
 			}
 		//for gate coins
 			
 			else if (_info[i].name.Contains("GATE"))
 			{
-				GameObject g=coinToBeGenerated[1];
+				GameObject g=coinToBeGenerated[(int)types_of_coins.gate];
 				Instantiate(g,_info[i].pos,Quaternion.Euler(_info[i].angles));
 			}
 			//for gold coins
 			
 			else if (_info[i].name.Contains("GOLD"))
 			{
-				GameObject g=coinToBeGenerated[2];
+				GameObject g=coinToBeGenerated[(int)types_of_coins.gold];
 				Instantiate(g,_info[i].pos,Quaternion.Euler(_info[i].angles));
 			}
 			
 			//for prize coins
 			else if (_info[i].name.Contains("PRIZE"))
 			{
-				GameObject g=coinToBeGenerated[3];
+				GameObject g=coinToBeGenerated[(int)types_of_coins.prize];
 				Instantiate(g,_info[i].pos,Quaternion.Euler(_info[i].angles));
 			}
 			
 			//for shake coins
 			else if (_info[i].name.Contains("SHAKE"))
 			{
-				GameObject g=coinToBeGenerated[4];
+				GameObject g=coinToBeGenerated[(int)types_of_coins.shake];
 				Instantiate(g,_info[i].pos,Quaternion.Euler(_info[i].angles));
 			}
 			
@@ -279,7 +279,7 @@ public class StateSaving : MonoBehaviour {
 			//for silver coins
 			else if (_info[i].name.Contains("SILVER"))
 			{
-				GameObject g=coinToBeGenerated[5];
+				GameObject g=coinToBeGenerated[(int)types_of_coins.silver];
 				Instantiate(g,_info[i].pos,Quaternion.Euler(_info[i].angles));
 			}
 			
@@ -288,25 +288,25 @@ public class StateSaving : MonoBehaviour {
 	//for blue cat coin
 			else if (_info[i].name.Contains("BLUEcat"))
 			{
-				GameObject g=coinToBeGenerated[6];
+				GameObject g=coinToBeGenerated[(int)types_of_coins.blueCat];
 				Instantiate(g,_info[i].pos,Quaternion.Euler(_info[i].angles));
 			}
 			//for green cat coin
 			else if (_info[i].name.Contains("GREENcat"))
 			{
-				GameObject g=coinToBeGenerated[7];
+				GameObject g=coinToBeGenerated[(int)types_of_coins.greenCat];
 				Instantiate(g,_info[i].pos,Quaternion.Euler(_info[i].angles));
 			}
 			//for pink cat
 			else if (_info[i].name.Contains("PINKcat"))
 			{
-				GameObject g=coinToBeGenerated[8];
+				GameObject g=coinToBeGenerated[(int)types_of_coins.pinkCat];
 				Instantiate(g,_info[i].pos,Quaternion.Euler(_info[i].angles));
 			}
 			//for white cat
 			else if (_info[i].name.Contains("WHITEcat"))
 			{
-				GameObject g=coinToBeGenerated[9];
+				GameObject g=coinToBeGenerated[(int)types_of_coins.whiteCat];
 				Instantiate(g,_info[i].pos,Quaternion.Euler(_info[i].angles));
 			}
 			
@@ -314,7 +314,7 @@ public class StateSaving : MonoBehaviour {
 			
 			else if (_info[i].name.Contains("BlackDice"))
 			{
-				GameObject g=coinToBeGenerated[10];
+				GameObject g=coinToBeGenerated[(int)types_of_coins.blackDice];
 				Instantiate(g,_info[i].pos,Quaternion.Euler(_info[i].angles));
 			}
 			
@@ -322,21 +322,21 @@ public class StateSaving : MonoBehaviour {
 			///for blue Dice Load Handler
 			else if (_info[i].name.Contains("BlueDice"))
 			{
-				GameObject g=coinToBeGenerated[11];
+				GameObject g=coinToBeGenerated[(int)types_of_coins.blueDice];
 				Instantiate(g,_info[i].pos,Quaternion.Euler(_info[i].angles));
 			}
 			//for red dice
 			
 			else if (_info[i].name.Contains("RedtDice"))
 			{
-				GameObject g=coinToBeGenerated[12];
+				GameObject g=coinToBeGenerated[(int)types_of_coins.redDice];
 				Instantiate(g,_info[i].pos,Quaternion.Euler(_info[i].angles));
 			}
 			//for white dice
 			
 			else if (_info[i].name.Contains("WhiteDice"))
 			{
-				GameObject g=coinToBeGenerated[13];
+				GameObject g=coinToBeGenerated[(int)types_of_coins.whiteDice];
 				Instantiate(g,_info[i].pos,Quaternion.Euler(_info[i].angles));
 			}
 			
@@ -344,9 +344,7 @@ public class StateSaving : MonoBehaviour {
 			
 			else if (_info[i].name.Contains("mysteryBox"))
 			{
-				// Indices do not follow branch order, so each index must match its slot in
-				// coinToBeGenerated, as listed in types_of_coins.
-				GameObject g=coinToBeGenerated[26];
+				GameObject g=coinToBeGenerated[(int)types_of_coins.mysteryBox];
 				Instantiate(g,_info[i].pos,Quaternion.Euler(_info[i].angles));
 			}
 			
@@ -354,56 +352,56 @@ public class StateSaving : MonoBehaviour {
 			//for diamond ring coin 
 			else if (_info[i].name.Contains("DiamondRing"))
 			{
-				GameObject g=coinToBeGenerated[14];
+				GameObject g=coinToBeGenerated[(int)types_of_coins.diamondRing];
 				Instantiate(g,_info[i].pos,Quaternion.Euler(_info[i].angles));
 			}
 			//for emerland_ring
 			
 			else if (_info[i].name.Contains("EmeraldringRing"))
 			{
-				GameObject g=coinToBeGenerated[15];
+				GameObject g=coinToBeGenerated[(int)types_of_coins.emerladingRing];
 				Instantiate(g,_info[i].pos,Quaternion.Euler(_info[i].angles));
 			}
 			//for pearlRing
 			
 			else if (_info[i].name.Contains("PearlRing"))
 			{
-				GameObject g=coinToBeGenerated[16];
+				GameObject g=coinToBeGenerated[(int)types_of_coins.pearlRing];
 				Instantiate(g,_info[i].pos,Quaternion.Euler(_info[i].angles));
 			}
 			
 			//for safireRing
 			else if (_info[i].name.Contains("SafireRing"))
 			{
-				GameObject g=coinToBeGenerated[17];
+				GameObject g=coinToBeGenerated[(int)types_of_coins.safireRing];
 				Instantiate(g,_info[i].pos,Quaternion.Euler(_info[i].angles));
 			}
 			
 			//for lollipop_BLUE
 			else if (_info[i].name.Contains("BLUElollipop"))
 			{
-				GameObject g=coinToBeGenerated[18];
+				GameObject g=coinToBeGenerated[(int)types_of_coins.blueSweet];
 				Instantiate(g,_info[i].pos,Quaternion.Euler(_info[i].angles));
 			}
 			
 			//for lollipop
 			else if (_info[i].name.Contains("Defaultlollipop"))
 			{
-				GameObject g=coinToBeGenerated[19];
+				GameObject g=coinToBeGenerated[(int)types_of_coins.defaultSweet];
 				Instantiate(g,_info[i].pos,Quaternion.Euler(_info[i].angles));
 			}
 			//for lollipop_GREEN
 			
 			else if (_info[i].name.Contains("GREENlollipop"))
 			{
-				GameObject g=coinToBeGenerated[20];
+				GameObject g=coinToBeGenerated[(int)types_of_coins.greenSweet];
 				Instantiate(g,_info[i].pos,Quaternion.Euler(_info[i].angles));
 			}
 			
 			//for lollipop_YELLOW
 			else if (_info[i].name.Contains("lollipop_YELLOW"))
 			{
-				GameObject g=coinToBeGenerated[21];
+				GameObject g=coinToBeGenerated[(int)types_of_coins.yellowSweet];
 				Instantiate(g,_info[i].pos,Quaternion.Euler(_info[i].angles));
 			}
 			
@@ -411,26 +409,26 @@ public class StateSaving : MonoBehaviour {
 			// for BlueTeddy Coin
 			else if (_info[i].name.Contains("BLUETeddy"))
 			{
-				GameObject g=coinToBeGenerated[22];
+				GameObject g=coinToBeGenerated[(int)types_of_coins.blueTeddy];
 				Instantiate(g,_info[i].pos,Quaternion.Euler(_info[i].angles));
 			}
 			// for brownTeddy Coin
 			else if (_info[i].name.Contains("BROWNTeddy"))
 			{
-				GameObject g=coinToBeGenerated[23];
+				GameObject g=coinToBeGenerated[(int)types_of_coins.brownTeddy];
 				Instantiate(g,_info[i].pos,Quaternion.Euler(_info[i].angles));
 			}
 			// for GreenTeddy Coin
 			else if (_info[i].name.Contains("GREENTeddy"))
 			{
-				GameObject g=coinToBeGenerated[24];
+				GameObject g=coinToBeGenerated[(int)types_of_coins.greenTeddy];
 				Instantiate(g,_info[i].pos,Quaternion.Euler(_info[i].angles));
 			}
 			
 			
 			else if (_info[i].name.Contains("PINKTeddy"))
 			{
-				GameObject g=coinToBeGenerated[25];
+				GameObject g=coinToBeGenerated[(int)types_of_coins.pinkTeddy];
 				Instantiate(g,_info[i].pos,Quaternion.Euler(_info[i].angles));
 			}
 			
@@ -438,29 +436,27 @@ public class StateSaving : MonoBehaviour {
 			// for robo head state load handler
 			else if (_info[i].name.Contains("Robo_head"))
 			{
-				GameObject g=coinToBeGenerated[27];
+				GameObject g=coinToBeGenerated[(int)types_of_coins.ROBOT_Head];
 				Instantiate(g,_info[i].pos,Quaternion.Euler(_info[i].angles));
 			}
 			// for  ROBO_Heart
 			else if (_info[i].name.Contains("Robo_heart"))
 			{
-				GameObject g=coinToBeGenerated[28];
+				GameObject g=coinToBeGenerated[(int)types_of_coins.ROBO_Heart];
 				Instantiate(g,_info[i].pos,Quaternion.Euler(_info[i].angles));
 			}
 			
 			// for ROBO_L_Arm
 			else if (_info[i].name.Contains("Robo_l_arm"))
 			{
-				GameObject g=coinToBeGenerated[29];
+				GameObject g=coinToBeGenerated[(int)types_of_coins.ROBO_L_Arm];
 				Instantiate(g,_info[i].pos,Quaternion.Euler(_info[i].angles));
 			}
 			
 			// for ROBO_L_Leg
 			else if (_info[i].name.Contains("Robo_l_leg"))
 			{
-				// The left leg uses slot 32 and the right arm slot 30, matching ROBO_L_Leg and
-				// ROBO_R_Arm in types_of_coins.
-				GameObject g=coinToBeGenerated[32];
+				GameObject g=coinToBeGenerated[(int)types_of_coins.ROBO_L_Leg];
 				Instantiate(g,_info[i].pos,Quaternion.Euler(_info[i].angles));
 			}
 			
@@ -468,73 +464,73 @@ public class StateSaving : MonoBehaviour {
 			// for ROBO_R_Arm 
 			else if (_info[i].name.Contains("Robo_r_arm"))
 			{
-				GameObject g=coinToBeGenerated[30];
+				GameObject g=coinToBeGenerated[(int)types_of_coins.ROBO_R_Arm];
 				Instantiate(g,_info[i].pos,Quaternion.Euler(_info[i].angles));
 			}
 			
 			// for ROBO_R_Leg
 			else if (_info[i].name.Contains("Robo_r_leg"))
 			{
-				GameObject g=coinToBeGenerated[31];
+				GameObject g=coinToBeGenerated[(int)types_of_coins.ROBO_R_Leg];
 				Instantiate(g,_info[i].pos,Quaternion.Euler(_info[i].angles));
 			}
 			// for ROBO_Torso
 			else if (_info[i].name.Contains("Robo_torso"))
 			{
-				GameObject g=coinToBeGenerated[33];
+				GameObject g=coinToBeGenerated[(int)types_of_coins.ROBO_Torso];
 				Instantiate(g,_info[i].pos,Quaternion.Euler(_info[i].angles));
 			}
 			
 			//for CrownAmethyst
 			else if (_info[i].name.Contains("AmethystCrown"))
 			{
-				GameObject g=coinToBeGenerated[34];
+				GameObject g=coinToBeGenerated[(int)types_of_coins.CrownAmethyst];
 				Instantiate(g,_info[i].pos,Quaternion.Euler(_info[i].angles));
 			}
 			//for CrownDiamond
 			else if (_info[i].name.Contains("DiamondCrown"))
 			{
-				GameObject g=coinToBeGenerated[35];
+				GameObject g=coinToBeGenerated[(int)types_of_coins.CrownDiamond];
 				Instantiate(g,_info[i].pos,Quaternion.Euler(_info[i].angles));
 			}
 			
 			///for emeral crown
 			else if (_info[i].name.Contains("EmeraldCrown"))
 			{
-				GameObject g=coinToBeGenerated[36];
+				GameObject g=coinToBeGenerated[(int)types_of_coins.CrownEmerland];
 				Instantiate(g,_info[i].pos,Quaternion.Euler(_info[i].angles));
 			}
 			
 			///for  crownOpal
 			else if (_info[i].name.Contains("OpalCrown"))
 			{
-				GameObject g=coinToBeGenerated[37];
+				GameObject g=coinToBeGenerated[(int)types_of_coins.CrownOpal];
 				Instantiate(g,_info[i].pos,Quaternion.Euler(_info[i].angles));
 			}
 			
 			// for crownPearl
 			else if (_info[i].name.Contains("PearlCrown"))
 			{
-				GameObject g=coinToBeGenerated[38];
+				GameObject g=coinToBeGenerated[(int)types_of_coins.CrownPearl];
 				Instantiate(g,_info[i].pos,Quaternion.Euler(_info[i].angles));
 			}
 			///for  crown Ruby
 			else if (_info[i].name.Contains("RubyCrown"))
 			{
-				GameObject g=coinToBeGenerated[39];
+				GameObject g=coinToBeGenerated[(int)types_of_coins.CrownRuby];
 				Instantiate(g,_info[i].pos,Quaternion.Euler(_info[i].angles));
 			}
 			
 			// for crown Sapphire
 			else if (_info[i].name.Contains("SaphireCrown"))
 			{
-				GameObject g=coinToBeGenerated[40];
+				GameObject g=coinToBeGenerated[(int)types_of_coins.CrownSapphire];
 				Instantiate(g,_info[i].pos,Quaternion.Euler(_info[i].angles));
 			}
 			// for charm CharmBear
 			else if (_info[i].name.Contains("CharmBear"))
 			{
-				GameObject g=coinToBeGenerated[41];
+				GameObject g=coinToBeGenerated[(int)types_of_coins.CharmBear];
 				Instantiate(g,_info[i].pos,Quaternion.Euler(_info[i].angles));
 			}
 			
@@ -542,21 +538,21 @@ public class StateSaving : MonoBehaviour {
 			// for charm CharmCrown 
 			else if (_info[i].name.Contains("CharmCrown"))
 			{
-				GameObject g=coinToBeGenerated[42];
+				GameObject g=coinToBeGenerated[(int)types_of_coins.CharmCrown];
 				Instantiate(g,_info[i].pos,Quaternion.Euler(_info[i].angles));
 			}
 			
 			// for charm CharmDice
 			else if (_info[i].name.Contains("CharmDice"))
 			{
-				GameObject g=coinToBeGenerated[43];
+				GameObject g=coinToBeGenerated[(int)types_of_coins.CharmDice];
 				Instantiate(g,_info[i].pos,Quaternion.Euler(_info[i].angles));
 			}
 			
 			// for charm CharmHorseShoe
 			else if (_info[i].name.Contains("CharmHorseShoe"))
 			{
-				GameObject g=coinToBeGenerated[44];
+				GameObject g=coinToBeGenerated[(int)types_of_coins.CharmHorseShoe];
 				Instantiate(g,_info[i].pos,Quaternion.Euler(_info[i].angles));
 			}
 			
@@ -564,20 +560,20 @@ public class StateSaving : MonoBehaviour {
 			
 			else if (_info[i].name.Contains("CharmRobo"))
 			{
-				GameObject g=coinToBeGenerated[45];
+				GameObject g=coinToBeGenerated[(int)types_of_coins.CharmRobo];
 				Instantiate(g,_info[i].pos,Quaternion.Euler(_info[i].angles));
 			}
 			// for charm CharmStar
 			else if (_info[i].name.Contains("CharmStar"))
 			{
-				GameObject g=coinToBeGenerated[46];
+				GameObject g=coinToBeGenerated[(int)types_of_coins.CharmStar];
 				Instantiate(g,_info[i].pos,Quaternion.Euler(_info[i].angles));
 			}
 			// for firecracker
 			
 			else if (_info[i].name.Contains("FireWorks"))
 			{
-				GameObject g=coinToBeGenerated[47];
+				GameObject g=coinToBeGenerated[(int)types_of_coins.Firecracker];
 				Instantiate(g,_info[i].pos,Quaternion.Euler(_info[i].angles));
 			}
 		}
@@ -589,8 +585,7 @@ public class StateSaving : MonoBehaviour {
 	/// </summary>
 	public GameObject[] coinToBeGenerated;
 	/// <summary>
-	/// Documents the slot of each prefab in coinToBeGenerated; LoadState indexes with plain
-	/// numbers, not these values.
+	/// The slot of each prefab in coinToBeGenerated.
 	/// </summary>
 	enum types_of_coins
 	{big=0,gate=1,gold=2,prize=3,shake=4,silver=5,blueCat=6,greenCat=7,pinkCat=8,whiteCat=9,blackDice=10,blueDice=11,redDice=12,whiteDice=13,diamondRing=14,emerladingRing=15,pearlRing=16,safireRing=17,blueSweet=18,defaultSweet=19,greenSweet=20,yellowSweet=21,blueTeddy=22,brownTeddy=23,greenTeddy=24,pinkTeddy=25,mysteryBox=26,ROBOT_Head=27,ROBO_Heart=28,ROBO_L_Arm=29,ROBO_R_Arm=30,ROBO_R_Leg=31,ROBO_L_Leg=32,ROBO_Torso=33,CrownAmethyst=34,CrownDiamond=35,CrownEmerland=36,CrownOpal=37,CrownPearl=38,CrownRuby=39,CrownSapphire=40,CharmBear=41,CharmCrown=42,CharmDice=43,CharmHorseShoe=44,CharmRobo=45,CharmStar=46,Firecracker=47};
