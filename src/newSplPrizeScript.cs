@@ -36,8 +36,7 @@ public class newSplPrizeScript : MonoBehaviour
 			heigh_CloseBtn = 62;
 		}
 
-		// This chain overrides the height chosen above, so on a 1136-high screen the height ends
-		// up 62, not the value set earlier.
+		// This chain sets the height again: 56 on 800- and 1280-high screens, 62 on any other.
 		if(Screen.height == 800)
 		{
 			heigh_CloseBtn = 56;
