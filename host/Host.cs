@@ -130,7 +130,7 @@ public class Host
 			break;
 		case "send":
 			if ((g = Named (Name (w, ref i))) != null)
-				g.SendMessage (w [i], w.Length > i + 1 ? (object)string.Join (" ", w.Skip (i + 1)) : null);
+				g.SendMessage (w [i], w.Length > i + 1 ? string.Join (" ", w.Skip (i + 1)) : null);
 			Engine.Frame ();
 			break;
 		case "load":

@@ -14,29 +14,29 @@ using Xunit;
 
 public class Play
 {
-	public readonly string prefs = Path.GetTempFileName ();
+	public readonly string prefsFile = Path.GetTempFileName ();
 	public Host host;
-	static Dictionary<FieldInfo, object> first;
+	static Dictionary<FieldInfo, object> firstValues;
 	StringWriter output = new StringWriter ();
 
 	public Play (int scene = 2, string prefsJson = null)
 	{
-		if (first == null) {
-			first = new Dictionary<FieldInfo, object> ();
+		if (firstValues == null) {
+			firstValues = new Dictionary<FieldInfo, object> ();
 			foreach (Assembly a in new[] { typeof(Engine).Assembly, typeof(CoinGeneration).Assembly, typeof(Host).Assembly })
 				foreach (Type t in a.GetTypes ())
 					if (!t.IsGenericTypeDefinition) {
 						RuntimeHelpers.RunClassConstructor (t.TypeHandle);
 						foreach (FieldInfo f in t.GetFields (BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
 							if (!f.IsLiteral && !f.IsInitOnly)
-								first [f] = f.GetValue (null);
+								firstValues [f] = f.GetValue (null);
 					}
 		}
 		// Collections start empty again; other values go back to what they were at the start.
-		foreach (KeyValuePair<FieldInfo, object> f in first)
+		foreach (KeyValuePair<FieldInfo, object> f in firstValues)
 			f.Key.SetValue (null, f.Value is ICollection && !(f.Value is Array) ? Activator.CreateInstance (f.Value.GetType ()) : f.Value);
-		File.WriteAllText (prefs, prefsJson ?? "{}");
-		Environment.SetEnvironmentVariable ("PLAYERPREFS", prefs);
+		File.WriteAllText (prefsFile, prefsJson ?? "{}");
+		Environment.SetEnvironmentVariable ("PLAYERPREFS", prefsFile);
 		UnityEngine.Random.seed = 1;
 		Engine.log = line => output.WriteLine (line);
 		host = new Host (scene);
@@ -51,7 +51,7 @@ public class Play
 		return output + host.Show ();
 	}
 
-	public string Prefs { get { return File.ReadAllText (prefs); } }
+	public string Prefs { get { return File.ReadAllText (prefsFile); } }
 
 	/// Plays the commands on the board in the host as a program of its own, so that the native
 	/// tracker's lines are in the output too.

@@ -1,6 +1,5 @@
 // Stand-in for Unity's built-in components and assets (UnityEngine): renderers, colliders,
 // rigidbodies, sound, cameras, text meshes and textures. They hold state; the host prints it.
-using System;
 
 namespace UnityEngine
 {

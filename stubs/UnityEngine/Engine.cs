@@ -136,7 +136,7 @@ namespace UnityEngine
 			if (g != null) {
 				foreach (Transform t in g.transform.children.ToArray ())
 					DestroyNow (t.gameObject);
-				g.self = false;
+				g.selfActive = false;
 				Refresh (g);
 				g.destroyed = true;
 				g.transform.parent = null;
@@ -221,12 +221,12 @@ namespace UnityEngine
 						co.stack.Pop ();
 					continue;
 				}
-				object y = top.Current;
-				if (y is IEnumerator) {
-					co.stack.Push ((IEnumerator)y);
+				object yielded = top.Current;
+				if (yielded is IEnumerator) {
+					co.stack.Push ((IEnumerator)yielded);
 					continue;
 				}
-				co.waitingOn = y is WaitForSeconds ? (object)(Time.time + ((WaitForSeconds)y).seconds) : y;
+				co.waitingOn = yielded is WaitForSeconds ? Time.time + ((WaitForSeconds)yielded).seconds : yielded;
 				return;
 			}
 			co.done = true;
@@ -259,7 +259,7 @@ namespace UnityEngine
 		{
 			GameObject copy = new GameObject (source.name);
 			copy.tag = source.tag;
-			copy.self = source.self;
+			copy.selfActive = source.selfActive;
 			map [source] = copy;
 			Transform t = copy.transform;
 			t.localPosition = source.transform.localPosition;

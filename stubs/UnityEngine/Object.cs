@@ -32,7 +32,7 @@ namespace UnityEngine
 	public sealed class GameObject : Object
 	{
 		internal List<Component> components = new List<Component> ();
-		internal bool self = true, prefab;
+		internal bool selfActive = true, prefab;
 		public string tag = "Untagged";
 
 		public GameObject (string name) : this (name, false) { }
@@ -48,14 +48,14 @@ namespace UnityEngine
 
 		public Transform transform { get { return (Transform)components [0]; } }
 		public GameObject gameObject { get { return this; } }
-		public bool activeSelf { get { return self; } }
-		public bool activeInHierarchy { get { return self && !prefab && !destroyed && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
+		public bool activeSelf { get { return selfActive; } }
+		public bool activeInHierarchy { get { return selfActive && !prefab && !destroyed && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
 
 		public void SetActive (bool value)
 		{
-			if (self == value)
+			if (selfActive == value)
 				return;
-			self = value;
+			selfActive = value;
 			Engine.Refresh (this);
 		}
 
@@ -96,7 +96,7 @@ namespace UnityEngine
 			if (activeInHierarchy)
 				foreach (Component c in components.ToArray ())
 					if (c is MonoBehaviour && !c.destroyed)
-						received |= Engine.Call ((MonoBehaviour)c, method, value);
+						received |= Engine.Call (c, method, value);
 			if (!received && options == SendMessageOptions.RequireReceiver)
 				Debug.LogError ("SendMessage " + method + " has no receiver!");
 		}
@@ -114,7 +114,6 @@ namespace UnityEngine
 		public Transform transform { get { return gameObject.transform; } }
 		public Renderer renderer { get { return gameObject.renderer; } }
 		public Rigidbody rigidbody { get { return gameObject.rigidbody; } }
-		public AudioSource audio { get { return gameObject.audio; } }
 		public Collider collider { get { return gameObject.collider; } }
 		public Component GetComponent (Type type) { return gameObject.GetComponent (type); }
 		public T GetComponent<T> () where T : Component { return gameObject.GetComponent<T> (); }
