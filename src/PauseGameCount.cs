@@ -56,7 +56,7 @@ public class PauseGameCount : MonoBehaviour {
 			// Whole minutes of the interval, so a 1 h 5 min pause credits 65 coins.
 			PauseTime = (int)pauseGame.IntervalTime.TotalMinutes ;
 			CoinGeneration.coinsLeft += PauseTime;
-			// Moving number to 3 makes this credit run once per pause instead of every frame.
+			// Moving pauseState to 3 makes this credit run once per pause instead of every frame.
 			pauseGame.pauseState = 3;
 		}
 	}
